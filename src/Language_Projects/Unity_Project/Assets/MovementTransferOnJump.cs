@@ -1,0 +1,7 @@
+[System.Serializable]
+public enum MovementTransferOnJump {
+	None,
+	InitTransfer,
+	PermaTransfer,
+	PermaLocked
+}

@@ -1,0 +1,212 @@
+using UnityEngine;
+
+[System.Serializable]
+public class spawnSpiderLandLevel72 : MonoBehaviour {
+       public Transform spawnPositionA;
+	   public Transform spawnPositionB;
+	   public Transform spawnPositionC;
+	   public Transform spawnPositionD;
+	   public Transform spawnPositionE;
+	   public GameObject spider;
+	   public GameObject warrior;
+	   public GameObject demonMini;
+	   public int waveOne = 0;
+	   public int waveTwo = 0;
+	   public int waveThree = 0;
+	   public int waveOneEnabled = 1;
+	   public int waveTwoEnabled = 0;
+	   public int waveThreeEnabled = 0;
+	   public int waveTwoDone = 0;
+	   public float spawnTime = .75f;
+	   private float tmpSpawnTime = 0;
+	   
+	   public int reSpawnNextWave = 0;
+	   
+	private Transform player;
+	private Transform tornadoLocation;
+	public int checkUnlockLevelNumber;
+	
+	public virtual  void  Start () {
+		checkUnlockLevelNumber = PlayerPrefs.GetInt ("UnlockLevelReach");
+		spawnTime = .5f;
+		tornadoLocation = GameObject.Find ("TornadoLocation").transform;
+		player = GameObject.Find ("Player").transform;
+	}
+	
+	public virtual  void  Update () {
+		
+		
+		if (tornadoLocation.collider.enabled == false) {
+					if (tmpSpawnTime>spawnTime) {
+						tmpSpawnTime = 0;
+	if (waveOneEnabled == 1) {
+				if (waveOne < 15) {
+					InstantiateSpiderA ();
+					InstantiateSpiderC ();
+					InstantiateSpiderE ();
+					waveOne++;
+				}else if (waveOne < 16) {
+					InstantiateDemonMiniA ();
+					InstantiateDemonMiniB ();
+					InstantiateWarriorC ();
+					InstantiateWarriorE ();
+					waveOne++;
+				}else if (waveOne < 26) {
+					InstantiateSpiderB ();
+					InstantiateSpiderC ();	
+					InstantiateSpiderD ();
+					waveOne++;
+				}else if (waveOne < 27) {
+					InstantiateWarriorB ();
+					InstantiateDemonMiniC ();
+					InstantiateDemonMiniD ();
+					InstantiateDemonMiniE ();
+					InstantiateWarriorA ();
+					waveOne++;
+				}else if ((GameObject.FindGameObjectsWithTag ("PseudoSpider").Length ==0) &&(GameObject.FindGameObjectsWithTag ("PseudoSpiderRageTurbo").Length ==0)
+				&&(GameObject.FindGameObjectsWithTag ("Warrier3DsMax").Length ==0) && (GameObject.FindGameObjectsWithTag ("demon3dsMaxMini").Length == 0)){
+						waveOneEnabled = 0;
+						waveTwoEnabled = 1;	
+				}		
+	}
+	
+	if (waveTwoEnabled == 1) {
+				if (waveTwo < 10) {
+					InstantiateSpiderB ();
+					InstantiateSpiderC ();
+					InstantiateSpiderD ();
+					waveTwo++;
+				}else if (waveTwo < 12) {
+					InstantiateWarriorA ();
+					InstantiateWarriorC ();
+					InstantiateDemonMiniD ();
+					InstantiateDemonMiniE ();
+					waveTwo++;
+				}else if (waveTwo < 22) {
+					InstantiateSpiderA ();
+					InstantiateSpiderC ();
+					InstantiateSpiderE ();
+					waveTwo++;
+				}else if (waveTwo < 24) {
+					InstantiateDemonMiniB ();
+					InstantiateDemonMiniC ();
+					InstantiateWarriorE ();
+					InstantiateWarriorD ();
+					waveTwo++;
+				}else if ((GameObject.FindGameObjectsWithTag ("PseudoSpider").Length ==0) &&(GameObject.FindGameObjectsWithTag ("PseudoSpiderRageTurbo").Length ==0)
+				&&(GameObject.FindGameObjectsWithTag ("Warrier3DsMax").Length ==0) && (GameObject.FindGameObjectsWithTag ("demon3dsMaxMini").Length == 0)){
+						waveTwoEnabled = 0;
+						waveThreeEnabled = 1;
+				}
+	}
+	
+	
+	if (waveThreeEnabled == 1) {
+				if (waveThree < 15) {
+					InstantiateSpiderA ();
+					InstantiateSpiderB ();
+					InstantiateSpiderC ();
+					InstantiateSpiderD ();
+					waveThree++;
+				}else if (waveThree < 16) {
+					InstantiateDemonMiniA ();
+					InstantiateDemonMiniC ();
+					InstantiateDemonMiniE ();
+					InstantiateWarriorB ();
+					InstantiateWarriorD ();
+					waveThree++;
+				}else if (waveThree < 26) {
+					InstantiateSpiderA ();
+					InstantiateSpiderC ();
+					InstantiateSpiderE ();
+					waveThree++;
+				}else if (waveThree < 28) {
+					InstantiateDemonMiniB ();
+					InstantiateDemonMiniD ();
+					InstantiateWarriorA ();
+					InstantiateWarriorC ();
+					InstantiateWarriorE ();
+					waveThree++;
+				}else if ((GameObject.FindGameObjectsWithTag ("PseudoSpider").Length ==0) &&(GameObject.FindGameObjectsWithTag ("PseudoSpiderRageTurbo").Length ==0)
+				&&(GameObject.FindGameObjectsWithTag ("Warrier3DsMax").Length ==0) && (GameObject.FindGameObjectsWithTag ("demon3dsMaxMini").Length == 0)){
+						waveThreeEnabled = 0;
+						if (checkUnlockLevelNumber == 18) {
+						PlayerPrefs.SetInt ("UnlockLevelReach",19);						
+						}
+						((Game2_Player)player.GetComponent(typeof(Game2_Player))).WinGameLevel (1);	
+				}
+	}
+					}else {
+						tmpSpawnTime += .25f*Time.deltaTime;
+					}
+		}
+	        
+	}
+	
+	public virtual  void  InstantiateSpiderA () {
+		Instantiate (spider, spawnPositionA.position, spawnPositionA.rotation);
+	}
+	
+	public virtual  void  InstantiateSpiderB () {
+		Instantiate (spider, spawnPositionB.position, spawnPositionB.rotation);
+	}
+	
+	public virtual  void  InstantiateSpiderC () {
+		Instantiate (spider, spawnPositionC.position, spawnPositionC.rotation);
+	}
+	
+	public virtual  void  InstantiateSpiderD () {
+		Instantiate (spider, spawnPositionD.position, spawnPositionD.rotation);
+	}
+	
+	public virtual  void  InstantiateSpiderE () {
+		Instantiate (spider, spawnPositionE.position, spawnPositionE.rotation);
+	}
+	
+	
+	
+	
+	//WARRIORSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSSS
+	public virtual  void  InstantiateWarriorA () {
+		Instantiate (warrior, spawnPositionA.position, spawnPositionA.rotation);
+	}
+	
+	public virtual  void  InstantiateWarriorB () {
+		Instantiate (warrior, spawnPositionB.position, spawnPositionB.rotation);
+	}
+	
+	public virtual  void  InstantiateWarriorC () {
+		Instantiate (warrior, spawnPositionC.position, spawnPositionC.rotation);
+	}
+	
+	public virtual  void  InstantiateWarriorD () {
+		Instantiate (warrior, spawnPositionD.position, spawnPositionD.rotation);
+	}
+	
+	public virtual  void  InstantiateWarriorE () {
+		Instantiate (warrior, spawnPositionE.position, spawnPositionE.rotation);
+	}
+	
+	//DEMONSSSSSSSSSSSSSSS
+	public virtual  void  InstantiateDemonMiniA () {
+		Instantiate (demonMini, spawnPositionA.position, spawnPositionA.rotation);
+	}
+	
+	public virtual  void  InstantiateDemonMiniB () {
+		Instantiate (demonMini, spawnPositionB.position, spawnPositionB.rotation);
+	}
+	
+	public virtual  void  InstantiateDemonMiniC () {
+		Instantiate (demonMini, spawnPositionC.position, spawnPositionC.rotation);
+	}
+	
+	public virtual  void  InstantiateDemonMiniD () {
+		Instantiate (demonMini, spawnPositionD.position, spawnPositionD.rotation);
+	}
+	
+	public virtual  void  InstantiateDemonMiniE () {
+		Instantiate (demonMini, spawnPositionE.position, spawnPositionE.rotation);
+	}
+	
+	//DEMONSSSSSSSSSSSSSSS
+}
