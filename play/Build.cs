@@ -1,0 +1,118 @@
+// How the start lays out a scene, as Unity's editor would have: blank placeholder objects, tagged buttons with
+// colliders on a grid in front of the camera, prefabs kept out of the scene, and scripts whose public fields are
+// handed the objects of the same name (blank ones, clips, textures and skins where the scene has nothing better).
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+
+public static class Build
+{
+	static Vector3 camera;
+	static int slots;
+
+	public static void Camera(Vector3 position)
+	{
+		Obj("Main Camera", position, "MainCamera").AddComponent<Camera>();
+		camera = position;
+		slots = 0;
+	}
+
+	// a blank object: a box with a renderer, a sound source, an animation and a text; no collider
+	public static GameObject Obj(string name, Vector3 position, string tag = "Untagged")
+	{
+		GameObject go = new GameObject(name);
+		go.tag = tag;
+		go.transform.position = position;
+		go.AddComponent<Renderer>();
+		go.AddComponent<AudioSource>();
+		go.AddComponent<Animation>();
+		go.AddComponent<TextMesh>();
+		return go;
+	}
+
+	public static GameObject Solid(string name, string tag, Vector3 position, Vector3 size)
+	{
+		GameObject go = Obj(name, position, tag);
+		go.transform.localScale = size;
+		go.AddComponent<Collider>();
+		return go;
+	}
+
+	// a button in the next free place of a grid just in front of the camera: seven a row, from the top of the screen
+	public static GameObject Button(string tag, string name = null)
+	{
+		int col = slots % 7, row = slots / 7;
+		slots++;
+		return Solid(name ?? tag, tag, camera + new Vector3(-1.5f + col * 0.5f, 0.85f - row * 0.3f, 2f), new Vector3(0.2f, 0.2f, 0.05f));
+	}
+
+	public static GameObject Prefab(string name, string tag, Vector3 size, params Type[] scripts)
+	{
+		GameObject go = Engine.Prefab(Solid(name, tag, new Vector3(0f, 0f, 0f), size));
+		foreach (Type t in scripts) Wire((MonoBehaviour)go.AddComponent(t), true);
+		return go;
+	}
+
+	public static T Script<T>(GameObject go) where T : MonoBehaviour
+	{
+		T s = go.AddComponent<T>();
+		Wire(s, false);
+		return s;
+	}
+
+	public static GameObject Named(string name)
+	{
+		return Engine.Objects.FirstOrDefault(go => go.name == name);
+	}
+
+	// every public field still empty gets its namesake: a scene object (a prefab for a prefab's script), or a blank asset
+	static void Wire(MonoBehaviour s, bool prefab)
+	{
+		foreach (FieldInfo f in s.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+		{
+			if (f.GetValue(s) != null) continue;
+			Type t = f.FieldType;
+			if (t == typeof(GameObject) || t == typeof(Transform))
+			{
+				GameObject go = prefab ? Engine.Prefab(Obj(f.Name, new Vector3(0f, 0f, 0f))) : Named(f.Name) ?? Obj(f.Name, new Vector3(0f, -100f, 0f));
+				f.SetValue(s, t == typeof(Transform) ? (object)go.transform : go);
+			}
+			else if (t == typeof(AudioClip)) f.SetValue(s, new AudioClip(f.Name));
+			else if (t == typeof(Texture) || t == typeof(Texture2D)) f.SetValue(s, new Texture2D(f.Name));
+			else if (t == typeof(Texture[])) f.SetValue(s, Enumerable.Range(0, 4).Select(i => (Texture)new Texture2D(f.Name + "[" + i + "]")).ToArray());
+			else if (t == typeof(GUISkin)) f.SetValue(s, new GUISkin());
+		}
+	}
+
+	// a touch on the screen where the shown object with that tag is (the one nearest the camera), for one frame
+	public static void Touch(string tag)
+	{
+		GameObject go = Engine.Objects.Where(o => o.activeSelf && o.tag == tag && o.collider != null && o.collider.enabled)
+			.OrderBy(o => o.transform.position.z).FirstOrDefault();
+		if (go == null || UnityEngine.Camera.main == null)
+			Engine.Log("touch " + tag + ": nothing with that tag can be touched");
+		else
+		{
+			Vector3 p = UnityEngine.Camera.main.WorldToScreenPoint(go.transform.position);
+			Engine.Log("touch " + tag + " (" + go.name + ")");
+			Engine.Touch(new Vector2(p.x, p.y));
+		}
+		Engine.Frame();
+	}
+
+	// an object's place and size and its scripts' numbers
+	public static string Describe(string name)
+	{
+		GameObject go = Named(name);
+		if (go == null) return "show " + name + ": no such object";
+		string text = "show " + name + (go.activeSelf ? "" : " (hidden)") + " at " + go.transform.position + " size " + go.transform.localScale;
+		foreach (MonoBehaviour s in go.GetComponents<MonoBehaviour>())
+			text += "; " + s.GetType().Name + " " + string.Join(" ", s.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance)
+				.Where(f => f.FieldType == typeof(int) || f.FieldType == typeof(float))
+				.Select(f => f.Name + "=" + Convert.ToString(f.GetValue(s), CultureInfo.InvariantCulture)));
+		return text;
+	}
+}
