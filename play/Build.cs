@@ -12,12 +12,15 @@ public static class Build
 {
 	static Vector3 camera;
 	static int slots;
+	static readonly Dictionary<string, GameObject> prefabs = new Dictionary<string, GameObject>(StringComparer.OrdinalIgnoreCase);
 
+	// each scene begins with its camera
 	public static void Camera(Vector3 position)
 	{
 		Obj("Main Camera", position, "MainCamera").AddComponent<Camera>();
 		camera = position;
 		slots = 0;
+		prefabs.Clear();
 	}
 
 	// a blank object: a box with a renderer, a sound source, an animation and a text; no collider
@@ -49,26 +52,38 @@ public static class Build
 		return Solid(name ?? tag, tag, camera + new Vector3(-1.5f + col * 0.5f, 0.85f - row * 0.3f, 2f), new Vector3(0.2f, 0.2f, 0.05f));
 	}
 
+	// a prefab, kept out of the scene, that the scene's scripts are handed by its name
 	public static GameObject Prefab(string name, string tag, Vector3 size, params Type[] scripts)
 	{
-		GameObject go = Engine.Prefab(Solid(name, tag, new Vector3(0f, 0f, 0f), size));
+		GameObject go = prefabs[name] = Engine.Prefab(Solid(name, tag, new Vector3(0f, 0f, 0f), size));
 		foreach (Type t in scripts) Wire((MonoBehaviour)go.AddComponent(t), true);
 		return go;
 	}
 
+	public static GameObject Prefab(string name)
+	{
+		return prefabs[name];
+	}
+
 	public static T Script<T>(GameObject go) where T : MonoBehaviour
 	{
-		T s = go.AddComponent<T>();
+		return (T)Script(go, typeof(T));
+	}
+
+	public static MonoBehaviour Script(GameObject go, Type type)
+	{
+		MonoBehaviour s = (MonoBehaviour)go.AddComponent(type);
 		Wire(s, false);
 		return s;
 	}
 
 	public static GameObject Named(string name)
 	{
-		return Engine.Objects.FirstOrDefault(go => go.name == name);
+		return Engine.Objects.FirstOrDefault(go => string.Equals(go.name, name, StringComparison.OrdinalIgnoreCase));
 	}
 
-	// every public field still empty gets its namesake: a scene object (a prefab for a prefab's script), or a blank asset
+	// every public field still empty gets its namesake, whatever its case: a prefab, a scene object, or a blank one
+	// (a blank prefab for a prefab's script); clips, textures and skins are blank
 	static void Wire(MonoBehaviour s, bool prefab)
 	{
 		foreach (FieldInfo f in s.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
@@ -77,7 +92,9 @@ public static class Build
 			Type t = f.FieldType;
 			if (t == typeof(GameObject) || t == typeof(Transform))
 			{
-				GameObject go = prefab ? Engine.Prefab(Obj(f.Name, new Vector3(0f, 0f, 0f))) : Named(f.Name) ?? Obj(f.Name, new Vector3(0f, -100f, 0f));
+				GameObject go;
+				if (!prefabs.TryGetValue(f.Name, out go))
+					go = prefab ? prefabs[f.Name] = Engine.Prefab(Obj(f.Name, new Vector3(0f, 0f, 0f))) : Named(f.Name) ?? Obj(f.Name, new Vector3(0f, -100f, 0f));
 				f.SetValue(s, t == typeof(Transform) ? (object)go.transform : go);
 			}
 			else if (t == typeof(AudioClip)) f.SetValue(s, new AudioClip(f.Name));

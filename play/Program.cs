@@ -26,8 +26,31 @@ public static class Program
 			Console.Error.WriteLine(Usage);
 			return 2;
 		}
-		foreach (string line in Engine.log) Console.WriteLine(line);
+		for (int i = 0; i < Engine.log.Count; i++)
+			if (!Between(i)) Console.WriteLine(Engine.log[i]);
 		return 0;
+	}
+
+	// a text that keeps changing (a reload bar's "N%") is printed where a run of changes starts and where it ends
+	static bool Between(int i)
+	{
+		string line = Engine.log[i];
+		int at = line.IndexOf(" = ");
+		if (!line.Substring(9).StartsWith("text ") || at < 0) return false;
+		string what = line.Substring(9, at - 9);
+		Func<int, bool> near = step =>
+		{
+			for (int k = i + step; k >= 0 && k < Engine.log.Count; k += step)
+				if (Engine.log[k].Substring(9).StartsWith(what + " = "))
+					return Math.Abs(Seconds(Engine.log[k]) - Seconds(line)) < 0.5f;
+			return false;
+		};
+		return near(-1) && near(1);
+	}
+
+	static float Seconds(string line)
+	{
+		return float.Parse(line.Substring(0, 7), CultureInfo.InvariantCulture);
 	}
 
 	public static void Run(string what, string arg)

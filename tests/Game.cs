@@ -12,6 +12,25 @@ public static class Game
 		Scenes.Register();
 	}
 
+	// a level as the game reaches it: the menu's first run writes the defaults, then the level loads
+	public static void Level(string name, params string[] prefs)
+	{
+		Start();
+		Do("scene", "MenuScene");
+		foreach (string p in prefs) Do("prefs", p);
+		Do("scene", name);
+	}
+
+	public static GameObject Find(string name)
+	{
+		return Build.Named(name);
+	}
+
+	public static T Script<T>(string name) where T : Component
+	{
+		return Find(name).GetComponent<T>();
+	}
+
 	public static void Do(params string[] commands)
 	{
 		for (int i = 0; i < commands.Length; i += 2) Program.Run(commands[i], commands[i + 1]);

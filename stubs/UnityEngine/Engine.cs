@@ -54,6 +54,7 @@ namespace UnityEngine
 			click = pendingClick = loadRequest = null;
 			scene = "";
 			clock = 0f; gameTime = 0; frame = 0;
+			frameStep = 1f / 30f;
 			Time.timeScale = 1f;
 			Screen.width = 800; Screen.height = 480;
 		}

@@ -135,7 +135,7 @@ public class spawnSpiderLandLevel73 : MonoBehaviour {
 					InstantiateSpiderD ();
 					InstantiateSpiderF ();
 					waveThree++;
-				}else if (waveThree < 29) {
+				}else if (waveThree < 39) {
 					InstantiateWarriorA ();
 					InstantiateSpiderRageB ();
 					InstantiateWarriorC ();
