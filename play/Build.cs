@@ -44,12 +44,12 @@ public static class Build
 		return go;
 	}
 
-	// a button in the next free place of a grid just in front of the camera: seven a row, from the top of the screen
+	// a button just in front of the camera, each a line of its own from the top of the screen down, so that the
+	// scripts' own layouts, which move buttons sideways, never put one in front of another
 	public static GameObject Button(string tag, string name = null)
 	{
-		int col = slots % 7, row = slots / 7;
-		slots++;
-		return Solid(name ?? tag, tag, camera + new Vector3(-1.5f + col * 0.5f, 0.85f - row * 0.3f, 2f), new Vector3(0.2f, 0.2f, 0.05f));
+		int k = slots++;
+		return Solid(name ?? tag, tag, camera + new Vector3(-1.5f + k % 7 * 0.5f, 0.9f - k * 0.08f, 2f), new Vector3(0.2f, 0.05f, 0.05f));
 	}
 
 	// a prefab, kept out of the scene, that the scene's scripts are handed by its name
@@ -84,7 +84,7 @@ public static class Build
 
 	// every public field still empty gets its namesake, whatever its case: a prefab, a scene object, or a blank one
 	// (a blank prefab for a prefab's script); clips, textures and skins are blank
-	static void Wire(MonoBehaviour s, bool prefab)
+	public static void Wire(MonoBehaviour s, bool prefab = false)
 	{
 		foreach (FieldInfo f in s.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
 		{

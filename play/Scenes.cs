@@ -29,6 +29,13 @@ public static class Scenes
 	public static void Register()
 	{
 		Engine.scenes["MenuScene"] = MenuScene;
+		Engine.scenes["settings"] = Settings;
+		Engine.scenes["Moregames"] = Moregames;
+		Engine.scenes["achievement"] = Achievement;
+		Engine.scenes["Levels"] = Levels;
+		Engine.scenes["Market - Weapon"] = WeaponMarket;
+		Engine.scenes["Market - Skill"] = SkillMarket;
+		Engine.scenes["The End"] = TheEnd;
 		for (int i = 0; i < levels.Length; i++)
 		{
 			int level = i;
@@ -44,6 +51,102 @@ public static class Scenes
 		Build.Button("fbInvite", "fbInvitez");
 		Build.Button("moregames", "moreGamesTextButton");
 		Build.Script<menuManager>(Build.Obj("Menu Manager", new Vector3(0f, 0f, 0f)));
+	}
+
+	static void Settings()
+	{
+		Build.Camera(new Vector3(0f, 0f, -10f));
+		Build.Button("musicButton");
+		Build.Button("soundButton");
+		Build.Button("backButtonSetting");
+		Build.Prefab("menuMusicGameObject", "Untagged", new Vector3(1f, 1f, 1f)).name = "MenuMusic";
+		// the menu's music plays on into this screen while music is on
+		if (PlayerPrefs.GetInt("music") == 1)
+			Build.Obj("MenuMusic", new Vector3(0f, -100f, 0f));
+		Build.Script<soundMgr>(Build.Obj("Sound Manager", new Vector3(0f, 0f, 0f)));
+	}
+
+	static void Moregames()
+	{
+		Build.Camera(new Vector3(0f, 0f, -10f));
+		Build.Button("backButtonSetting");
+		Build.Script<soundMgr1>(Build.Obj("Sound Manager", new Vector3(0f, 0f, 0f)));
+	}
+
+	static void Achievement()
+	{
+		Build.Camera(new Vector3(0f, 0f, -10f));
+		Build.Button("backButton");
+		Build.Button("fbshare", "fbShare");
+		Build.Button("moregames");
+		Build.Button("rating");
+		menuManager1 screen = Build.Script<menuManager1>(Build.Obj("Menu Manager", new Vector3(0f, 0f, 0f)));
+		screen.LevelsS = new GameObject[21];
+		for (int i = 0; i < 21; i++) screen.LevelsS[i] = Build.Obj("reached level " + (i + 1), new Vector3(0f, -100f, 0f));
+	}
+
+	static void Levels()
+	{
+		Build.Camera(new Vector3(0f, 0f, -10f));
+		GameObject[] buttons = new GameObject[21];
+		for (int i = 0; i < 21; i++) buttons[i] = Build.Button("level" + (i + 1));
+		Build.Script<levelSelectMgr>(Build.Obj("Level Select", new Vector3(0f, 0f, 0f))).levelButtons = buttons;
+	}
+
+	static void Purchases()
+	{
+		foreach (string tag in new[] { "store", "cross", "buyone", "buytwo", "buythree" })
+			Build.Button(tag);
+	}
+
+	static void WeaponMarket()
+	{
+		Build.Camera(new Vector3(0f, 0f, -10f));
+		for (int i = 1; i <= 4; i++) Build.Button("weaponDisplay" + i);
+		Build.Button("BuyButton2", "buyButtonTwo");
+		Build.Button("BuyButton3", "buyButtonThree");
+		Build.Button("BuyButton4", "buyButtonFour");
+		Build.Button("upgradeButton", "menuButton");
+		Build.Button("backButtonMarketWeapon", "backButtonWM");
+		Build.Button("startButton", "startButtonWM");
+		Purchases();
+		Build.Script<weaponMarketMgr>(Build.Obj("Weapon Market", new Vector3(0f, 0f, 0f)));
+	}
+
+	static void SkillMarket()
+	{
+		Build.Camera(new Vector3(0f, 0f, -10f));
+		Build.Button("upgradeHealth", "buttonHealth");
+		Build.Button("upgradeThunder", "buttonThunder");
+		Build.Button("upgradeTornado", "tornadoLockButton");
+		Build.Button("upgradeFireBall", "fireBallLockButton");
+		Build.Button("upgradeFireRate", "buttonFireRate");
+		Build.Button("upgradeBulletDamage", "buttonBulletDamaget");
+		Build.Button("weaponButton");
+		Build.Button("backButtonMarketWeapon", "backButtonSM");
+		Build.Button("startButton", "startButtonSM");
+		Purchases();
+		skillMarketMgr market = Build.Obj("Skill Market", new Vector3(0f, 0f, 0f)).AddComponent<skillMarketMgr>();
+		market.buttonTornado = Build.Named("tornadoLockButton");
+		market.buttonFireball = Build.Named("fireBallLockButton");
+		foreach (System.Reflection.FieldInfo f in typeof(skillMarketMgr).GetFields())
+		{
+			if (f.FieldType == typeof(int[])) f.SetValue(market, new int[10]);
+			if (f.FieldType == typeof(GameObject[]))
+			{
+				GameObject[] bars = new GameObject[10];
+				for (int i = 0; i < 10; i++) bars[i] = Build.Obj(f.Name + "[" + i + "]", new Vector3(0f, -100f, 0f));
+				f.SetValue(market, bars);
+			}
+		}
+		Build.Wire(market);
+	}
+
+	// the end screen: no script loads it by name
+	static void TheEnd()
+	{
+		Build.Camera(new Vector3(0f, 0f, -10f));
+		Build.Script<theEndbackButton>(Build.Button("continue"));
 	}
 
 	// a level (0 … 20): the field, seen from behind the player, where enemies walk from z 30 at the barrier at z 2

@@ -250,6 +250,9 @@ public float aspectValue;
 		loader.SetActive(true);
 		loading = 1;
 		yield return new WaitForSeconds(_time);
+
+		if (sceneNum == 3)
+			Application.LoadLevel("Moregames");
 	}
 
     
