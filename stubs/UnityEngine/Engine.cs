@@ -4,6 +4,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine
@@ -117,7 +118,7 @@ namespace UnityEngine
 				else if (r.frame < frame && gameTime >= r.until - 1e-6 && !Step(r)) routines.Remove(r);
 			}
 			foreach (MonoBehaviour s in Scripts()) if (s.started) Call(s, "OnGUI");
-			foreach (string item in gui) if (!lastGui.Contains(item)) Log("gui " + item);
+			foreach (string item in gui.Distinct()) if (!lastGui.Contains(item)) Log("gui " + item);
 			lastGui = gui;
 			Triggers();
 
