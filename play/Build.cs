@@ -38,7 +38,11 @@ public static class Build
 
 	public static GameObject Solid(string name, string tag, Vector3 position, Vector3 size)
 	{
-		GameObject go = Obj(name, position, tag);
+		return Solid(Obj(name, position, tag), size);
+	}
+
+	static GameObject Solid(GameObject go, Vector3 size)
+	{
 		go.transform.localScale = size;
 		go.AddComponent<Collider>();
 		return go;
@@ -52,10 +56,12 @@ public static class Build
 		return Solid(name ?? tag, tag, camera + new Vector3(-1.5f + k % 7 * 0.5f, 0.9f - k * 0.08f, 2f), new Vector3(0.2f, 0.05f, 0.05f));
 	}
 
-	// a prefab, kept out of the scene, that the scene's scripts are handed by its name
-	public static GameObject Prefab(string name, string tag, Vector3 size, params Type[] scripts)
+	// a prefab, kept out of the scene, that the scene's scripts are handed by its name; a collider if it has a size
+	public static GameObject Prefab(string name, string tag, Vector3? size, params Type[] scripts)
 	{
-		GameObject go = prefabs[name] = Engine.Prefab(Solid(name, tag, new Vector3(0f, 0f, 0f), size));
+		GameObject go = Obj(name, new Vector3(0f, 0f, 0f), tag);
+		if (size != null) Solid(go, size.Value);
+		prefabs[name] = Engine.Prefab(go);
 		foreach (Type t in scripts) Wire((MonoBehaviour)go.AddComponent(t), true);
 		return go;
 	}

@@ -59,7 +59,7 @@ public static class Scenes
 		Build.Button("musicButton");
 		Build.Button("soundButton");
 		Build.Button("backButtonSetting");
-		Build.Prefab("menuMusicGameObject", "Untagged", new Vector3(1f, 1f, 1f)).name = "MenuMusic";
+		Build.Prefab("menuMusicGameObject", "Untagged", null).name = "MenuMusic";
 		// the menu's music plays on into this screen while music is on
 		if (PlayerPrefs.GetInt("music") == 1)
 			Build.Obj("MenuMusic", new Vector3(0f, -100f, 0f));
@@ -180,13 +180,13 @@ public static class Scenes
 		Build.Button("tornadoSwitch", "skillTornado");
 		Build.Button("SkyFireBallSwitch", "skillFireBall");
 
-		Build.Prefab("skyFireBall", "Untagged", new Vector3(1f, 1f, 1f), typeof(skyFireBall));
+		Build.Prefab("skyFireBall", "Untagged", null, typeof(skyFireBall));
 		Build.Prefab("spider", "PseudoSpider", new Vector3(1f, 1f, 1f), typeof(spiderScript));
 		Build.Prefab("spiderRage", "PseudoSpiderRageTurbo", new Vector3(1f, 1f, 1f), typeof(spiderRageTurboScript));
 		Build.Prefab("warrior", "Warrier3DsMax", new Vector3(1f, 1f, 1f), typeof(orcScript));
 		Build.Prefab("warriorIron", "Warrier3DsMaxNoWeaponIron", new Vector3(1f, 1f, 1f), typeof(orcIronScript));
 		Build.Prefab("demonMini", "demon3dsMaxMini", new Vector3(1f, 1f, 1f), typeof(demonMiniScript));
-		Build.Prefab("TheLoomDamage", "Untagged", new Vector3(1f, 1f, 1f), typeof(theLoomSound));
+		Build.Prefab("TheLoomDamage", "Untagged", null, typeof(theLoomSound));
 		if (spawner == typeof(spawnSpiderLandLevel76))
 		{
 			// the boss of "Level 8" stands in the field from the start; the spawner's waves run while it lives
