@@ -15,6 +15,7 @@ public static class Scenes
 		typeof(spawnSpiderLandLevel51), typeof(spawnSpiderLandLevel60), typeof(spawnSpiderLandLevel61), typeof(spawnSpiderLandLevel62),
 		typeof(spawnSpiderLandLevel70), typeof(spawnSpiderLandLevel71), typeof(spawnSpiderLandLevel72), typeof(spawnSpiderLandLevel73),
 		typeof(spawnSpiderLandLevel74), typeof(spawnSpiderLandLevel76) };
+	// pauseScript20 knows level 21 (its growl) and goes in "Level 8"; the others follow the levels in order
 	public static readonly Type[] pauses = { typeof(pauseScript), typeof(pauseScript2), typeof(pauseScript3), typeof(pauseScript4),
 		typeof(pauseScript5), typeof(pauseScript6), typeof(pauseScript7), typeof(pauseScript8), typeof(pauseScript9), typeof(pauseScript10),
 		typeof(pauseScript11), typeof(pauseScript12), typeof(pauseScript13), typeof(pauseScript14), typeof(pauseScript15), typeof(pauseScript16),
@@ -23,6 +24,7 @@ public static class Scenes
 		typeof(propsCollMgr5), typeof(propsCollMgr6), typeof(propsCollMgr7), typeof(propsCollMgr8), typeof(propsCollMgr9), typeof(propsCollMgr10),
 		typeof(propsCollMgr11), typeof(propsCollMgr12), typeof(propsCollMgr13), typeof(propsCollMgr14), typeof(propsCollMgr15), typeof(propsCollMgr16),
 		typeof(propsCollMgr17), typeof(propsCollMgr18), typeof(propsCollMgr19), typeof(propsCollMgr20), typeof(propsCollMgr21) };
+	// the nine HUD layouts are shared among the levels in turn
 	public static readonly Type[] platforms = { typeof(platform10), typeof(platform11), typeof(platform12), typeof(platform42),
 		typeof(platform50), typeof(platform51), typeof(platform73), typeof(platform74), typeof(platform80) };
 

@@ -16,9 +16,7 @@ public class DressingTests
 
 	public static TheoryData<int> Platforms()
 	{
-		TheoryData<int> data = new TheoryData<int>();
-		for (int i = 0; i < Scenes.platforms.Length; i++) data.Add(i);
-		return data;
+		return Game.Numbers(Scenes.platforms.Length);
 	}
 
 	// 2000x1000 is the widest bucket, 1450x1000 falls in none

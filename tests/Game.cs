@@ -36,6 +36,13 @@ public static class Game
 		for (int i = 0; i < commands.Length; i += 2) Program.Run(commands[i], commands[i + 1]);
 	}
 
+	public static TheoryData<int> Numbers(int count)
+	{
+		TheoryData<int> data = new TheoryData<int>();
+		for (int i = 0; i < count; i++) data.Add(i);
+		return data;
+	}
+
 	public static bool Logged(string text)
 	{
 		return Engine.log.Exists(line => line.Contains(text));

@@ -8,9 +8,7 @@ public class SkillTests
 {
 	public static TheoryData<int> Levels()
 	{
-		TheoryData<int> data = new TheoryData<int>();
-		for (int i = 0; i < Scenes.levels.Length; i++) data.Add(i);
-		return data;
+		return Game.Numbers(Scenes.levels.Length);
 	}
 
 	[Theory]

@@ -87,7 +87,6 @@ namespace UnityEngine
 		}
 
 		public static void Touch(Vector2 position) { pendingTouches.Add(new Touch { phase = TouchPhase.Began, position = position }); }
-		public static void AddTouch(Touch touch) { pendingTouches.Add(touch); }
 		public static void Click(string text) { pendingClick = text; }
 
 		public static void Run(float seconds)

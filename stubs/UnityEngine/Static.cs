@@ -6,7 +6,7 @@ using System.Globalization;
 
 namespace UnityEngine
 {
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Began, Moved, Ended }
 
 	public enum Space { World, Self }
 
