@@ -12,6 +12,7 @@ public static class Build
 {
 	static Vector3 camera;
 	static int slots;
+	static Vector2 finger;
 	static readonly Dictionary<string, GameObject> prefabs = new Dictionary<string, GameObject>(StringComparer.OrdinalIgnoreCase);
 
 	// each scene begins with its camera
@@ -110,9 +111,15 @@ public static class Build
 		}
 	}
 
-	// a touch on the screen where the shown object with that tag is (the one nearest the camera), for one frame
+	// a touch on the screen where the shown object with that tag is (the one nearest the camera), or at a point
+	// X,Y in pixels, for one frame
 	public static void Touch(string tag)
 	{
+		if (tag.Contains(','))
+		{
+			Finger(TouchPhase.Began, tag);
+			return;
+		}
 		GameObject go = Engine.Objects.Where(o => o.activeSelf && o.tag == tag && o.collider != null && o.collider.enabled)
 			.OrderBy(o => o.transform.position.z).FirstOrDefault();
 		if (go == null || UnityEngine.Camera.main == null)
@@ -121,8 +128,22 @@ public static class Build
 		{
 			Vector3 p = UnityEngine.Camera.main.WorldToScreenPoint(go.transform.position);
 			Engine.Log("touch " + tag + " (" + go.name + ")");
-			Engine.Touch(new Vector2(p.x, p.y));
+			finger = new Vector2(p.x, p.y);
+			Engine.Touch(finger);
 		}
+		Engine.Frame();
+	}
+
+	// the finger down at X,Y, or the finger that touched last moving or lifting after a move of DX,DY pixels
+	public static void Finger(TouchPhase phase, string xy)
+	{
+		string[] n = xy.Split(',');
+		if (n.Length != 2) throw new FormatException("a point or a move is X,Y in pixels: " + xy);
+		Vector2 v = new Vector2(float.Parse(n[0], CultureInfo.InvariantCulture), float.Parse(n[1], CultureInfo.InvariantCulture));
+		finger = phase == TouchPhase.Began ? v : new Vector2(finger.x + v.x, finger.y + v.y);
+		Engine.Log((phase == TouchPhase.Began ? "touch" : phase == TouchPhase.Moved ? "move" : "release") + " at "
+			+ finger.x.ToString(CultureInfo.InvariantCulture) + "," + finger.y.ToString(CultureInfo.InvariantCulture));
+		Engine.Touch(finger, phase, phase == TouchPhase.Began ? new Vector2(0f, 0f) : v);
 		Engine.Frame();
 	}
 
@@ -132,6 +153,9 @@ public static class Build
 		GameObject go = Named(name);
 		if (go == null) return "show " + name + ": no such object";
 		string text = "show " + name + (go.activeSelf ? "" : " (hidden)") + " at " + go.transform.position + " size " + go.transform.localScale;
+		Animation a = go.animation;
+		if (a != null && a.playing != null) text += " playing " + a.playing;
+		if (a != null && a.pose != "") text += " pose " + a.pose;
 		foreach (MonoBehaviour s in go.GetComponents<MonoBehaviour>())
 			text += "; " + s.GetType().Name + " " + string.Join(" ", s.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance)
 				.Where(f => f.FieldType == typeof(int) || f.FieldType == typeof(float))

@@ -6,7 +6,7 @@ using UnityEngine;
 
 public static class Program
 {
-	const string Usage = "usage: play [scene NAME | touch TAG | click TEXT | wait SECONDS | prefs KEY=VALUE | screen WxH | show NAME] ...";
+	const string Usage = "usage: play [scene NAME | touch TAG | touch X,Y | move DX,DY | release DX,DY | click TEXT | wait SECONDS | prefs KEY=VALUE | screen WxH | show NAME] ...";
 
 	static int Main(string[] args)
 	{
@@ -59,6 +59,8 @@ public static class Program
 		{
 			case "scene": Engine.LoadLevel(arg); Engine.Frame(); break;
 			case "touch": Build.Touch(arg); break;
+			case "move": Build.Finger(TouchPhase.Moved, arg); break;
+			case "release": Build.Finger(TouchPhase.Ended, arg); break;
 			case "click": Engine.Log("click \"" + arg + "\""); Engine.Click(arg); Engine.Frame(); break;
 			case "wait": Engine.Run(float.Parse(arg, CultureInfo.InvariantCulture)); break;
 			case "prefs": Prefs(arg); break;

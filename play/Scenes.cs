@@ -43,6 +43,12 @@ public static class Scenes
 			int level = i;
 			Engine.scenes[levels[i]] = () => Level(level, spawners[level]);
 		}
+		// scripts that no other script names each have a small scene of the start's own, named after the script
+		foreach (Type script in new[] { typeof(prowlerScript), typeof(scorpionScript), typeof(toadScript), typeof(skeletonMoveSample), typeof(testMoveParticles) })
+			Engine.scenes[script.Name] = () => Mover(script);
+		foreach (Type script in new[] { typeof(DragNDrop), typeof(DragNDropBackup), typeof(dragNDrop1) })
+			Engine.scenes[script.Name] = () => Drag(script);
+		Engine.scenes["spiderHealthbarScript"] = HealthBar;
 	}
 
 	static void MenuScene()
@@ -53,6 +59,12 @@ public static class Scenes
 		Build.Button("fbInvite", "fbInvitez");
 		Build.Button("moregames", "moreGamesTextButton");
 		Build.Script<menuManager>(Build.Obj("Menu Manager", new Vector3(0f, 0f, 0f)));
+		// the monsters that stand posed behind the menu
+		GameObject[] monsters = new GameObject[7];
+		for (int i = 0; i < monsters.Length; i++)
+			monsters[i] = Build.Obj("monster" + (i + 1), new Vector3(-3f + i, -1f, 5f));
+		Build.Script<spiderMenu>(Build.Obj("Spider Poses", new Vector3(0f, 0f, 0f))).jj = monsters;
+		Build.Script<soldierMenu>(Build.Obj("soldier", new Vector3(4f, -1f, 5f)));
 	}
 
 	static void Settings()
@@ -145,6 +157,34 @@ public static class Scenes
 	}
 
 	// the end screen: no script loads it by name
+	// a creature that walks, or particles that fall, on their own, in front of the camera
+	static void Mover(Type script)
+	{
+		Build.Camera(new Vector3(0f, 0f, -10f));
+		GameObject go = Build.Obj(script.Name, new Vector3(0f, 0f, 10f));
+		if (script == typeof(testMoveParticles))
+		{
+			go.transform.position = new Vector3(0f, 9.782311f, 10f);
+			go.transform.rotation = Quaternion.LookRotation(Vector3.up);
+		}
+		Build.Script(go, script);
+	}
+
+	// a ball that a finger can drag, in the middle of the screen, and the explosion that it sets off
+	static void Drag(Type script)
+	{
+		Build.Camera(new Vector3(0f, 1.169532f, -10f));
+		Build.Prefab("explosion", "Untagged", null);
+		Build.Solid("ball", "Untagged", new Vector3(0f, 1.169532f, 0f), new Vector3(1f, 1f, 1f));
+		Build.Script(Build.Obj("Drag Manager", new Vector3(0f, 0f, 0f)), script);
+	}
+
+	static void HealthBar()
+	{
+		Build.Camera(new Vector3(0f, 0f, -10f));
+		Build.Script<spiderHealthbarScript>(Build.Obj("health bar", new Vector3(0f, 0f, 0f))).barDisplay = 0.5f;
+	}
+
 	static void TheEnd()
 	{
 		Build.Camera(new Vector3(0f, 0f, -10f));

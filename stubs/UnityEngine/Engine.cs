@@ -86,7 +86,10 @@ namespace UnityEngine
 			return go;
 		}
 
-		public static void Touch(Vector2 position) { pendingTouches.Add(new Touch { phase = TouchPhase.Began, position = position }); }
+		public static void Touch(Vector2 position, TouchPhase phase = TouchPhase.Began, Vector2 delta = default(Vector2))
+		{
+			pendingTouches.Add(new Touch { phase = phase, position = position, deltaPosition = delta });
+		}
 		public static void Click(string text) { pendingClick = text; }
 
 		public static void Run(float seconds)

@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 
@@ -269,6 +270,7 @@ namespace UnityEngine
 	{
 		readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
 		public string playing;
+		public string pose = "";
 
 		public AnimationState this[string name]
 		{
@@ -281,7 +283,8 @@ namespace UnityEngine
 		}
 
 		public bool Play(string animation) { playing = animation; return true; }
-		public void Sample() { }
+		// the pose is that of the enabled states at their times
+		public void Sample() { pose = string.Join(", ", states.Where(s => s.Value.enabled).Select(s => s.Key + " at " + s.Value.time.ToString(CultureInfo.InvariantCulture) + "s")); }
 	}
 
 	public sealed class TextMesh : Component
