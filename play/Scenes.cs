@@ -156,7 +156,6 @@ public static class Scenes
 		Build.Wire(market);
 	}
 
-	// the end screen: no script loads it by name
 	// a creature that walks, or particles that fall, on their own, in front of the camera
 	static void Mover(Type script)
 	{
@@ -185,6 +184,7 @@ public static class Scenes
 		Build.Script<spiderHealthbarScript>(Build.Obj("health bar", new Vector3(0f, 0f, 0f))).barDisplay = 0.5f;
 	}
 
+	// the end screen: no script loads it by name
 	static void TheEnd()
 	{
 		Build.Camera(new Vector3(0f, 0f, -10f));

@@ -49,6 +49,7 @@ namespace UnityEngine
 			float x = g.x + r.x, y = g.y + r.y, left = Math.Max(x, g.x), top = Math.Max(y, g.y);
 			return new Rect(left, top, Math.Max(0f, Math.Min(x + r.width, g.x + g.width) - left), Math.Max(0f, Math.Min(y + r.height, g.y + g.height) - top));
 		}
+
 		public static void Label(Rect position, string text) { Engine.gui.Add("label " + text); }
 	}
 
