@@ -30,15 +30,20 @@ public class BossTests
 		Assert.Equal(2, Balls());
 	}
 
-	[Fact]
-	public void TheBossKilledWinsTheLastLevel()
+	[Theory]
+	[InlineData(0, 0)]
+	[InlineData(1, 888)]
+	public void TheBossKilledWinsTheLastLevelAndInTheFinalWaveEndsTheGame(int finalWave, int endGame)
 	{
 		Game.Level("Level 8", "UnlockLevelReach=21", "shotGunPurchased=99");
+		Game.Script<spawnSpiderLandLevel76>("Spawner").FinalWaveEnabled = finalWave;
+		Game.Script<spawnSpiderLandLevel76>("Spawner").waveOneEnabled = 1 - finalWave;
 		Game.Do("touch", "weaponRight", "wait", "10");
 		for (int i = 0; i < 5; i++) Game.Do("touch", "demon3dsMax", "wait", "0.75");
 		Game.Do("wait", "3");
 		Assert.Equal("Levels", Engine.scene);
 		Assert.Equal(22, PlayerPrefs.GetInt("UnlockLevelReach"));
 		Assert.True(PlayerPrefs.GetInt("totalPlayerCash") >= 1500);
+		Assert.Equal(endGame, PlayerPrefs.GetInt("EndGame"));
 	}
 }

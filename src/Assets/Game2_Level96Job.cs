@@ -52,7 +52,7 @@ public class spawnSpiderLandLevel76 : MonoBehaviour
 	
 	void  Update (){
 		
-		if((GameObject.FindGameObjectsWithTag("demon3dsMax").Length>0))
+		if((GameObject.FindGameObjectsWithTag("demon3dsMax").Length>0) || FinalWaveEnabled == 1)
 		{
 		    if (tmpSpawnTime > spawnTime)
 		    {			    
