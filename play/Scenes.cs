@@ -232,7 +232,7 @@ public static class Scenes
 		if (spawner == typeof(spawnSpiderLandLevel76))
 		{
 			// the boss of "Level 8" stands in the field from the start; the spawner's waves run while it lives
-			Build.Prefab("ball", "kingball", new Vector3(1f, 1f, 1f), typeof(b));
+			Build.Prefab("ball", "kingball", new Vector3(1f, 1f, 1f), typeof(Game2_KingBall));
 			GameObject king = Build.Solid("demon3dsMaxMiniKING", "demon3dsMax", new Vector3(0f, 0.5f, 20f), new Vector3(1f, 1f, 1f));
 			king.transform.rotation = Quaternion.LookRotation(new Vector3(0f, 0f, -1f));
 			Build.Script<demonMiniScript1>(king);

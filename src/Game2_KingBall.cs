@@ -3,7 +3,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class b : MonoBehaviour 
+public class Game2_KingBall : MonoBehaviour 
 {
 	private Transform demonKING;
 	public float moveSpeed = 5f;
@@ -51,15 +51,15 @@ public class b : MonoBehaviour
 	{	
 	   if (other.gameObject.tag == "playerBarrier") 
 		{
-		    var theHeight1 = 3.82f; 
-			var newPos1 = transform.position; 
-			newPos1.y = theHeight1; 
-			transform.position = newPos1;
+		    var theHeight = 3.82f; 
+			var newPos = transform.position; 
+			newPos.y = theHeight; 
+			transform.position = newPos;
 			
-		    var readX1 = transform.position.z - 2f;
-			var direction1 = transform.position; 
-			direction1.z = readX1; 
-			transform.position =  direction1;
+		    var nearerZ = transform.position.z - 2f;
+			var nearerPos = transform.position; 
+			nearerPos.z = nearerZ; 
+			transform.position =  nearerPos;
 
 			player.GetComponent<Game2_Player>().Hit(35);		
 			Instantiate(TheLoomDamage, transform.position, transform.rotation);
