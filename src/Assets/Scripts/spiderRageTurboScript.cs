@@ -134,7 +134,6 @@ public class spiderRageTurboScript : MonoBehaviour{
 	
 	void Update () {
 		
-		bool status = true;
 		screenPosition = Camera.main.WorldToScreenPoint(transform.position);
 		screenPosition.y = Screen.height - screenPosition.y;	
 		
@@ -154,7 +153,7 @@ public class spiderRageTurboScript : MonoBehaviour{
 			fireBallDamage = 0;
 			displayFireBallHealthBar = 0;
 		}
-		else if (fireBallLocation.collider.enabled == status)
+		else if (fireBallLocation.collider.enabled == true)
 		{
 			fireBallDamage = 1;
 			displayFireBallHealthBar = 1;
@@ -165,7 +164,7 @@ public class spiderRageTurboScript : MonoBehaviour{
 			thunderDamage = 0;
 			displayThunderHealthBar = 0;
 		}
-		else if (thunderLocation.collider.enabled == status)
+		else if (thunderLocation.collider.enabled == true)
 		{
 			thunderDamage = 1;
 			displayThunderHealthBar = 1;
@@ -176,7 +175,7 @@ public class spiderRageTurboScript : MonoBehaviour{
 			tornadoDamage = 0;
 			if (reachPlayerBarrier == 1){attackPlayer = 1;}
 		}
-		else if (tornadoLocation.collider.enabled == status)
+		else if (tornadoLocation.collider.enabled == true)
 		{
 			tornadoDamage = 1;
 			

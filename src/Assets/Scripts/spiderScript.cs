@@ -142,7 +142,6 @@ public class spiderScript : MonoBehaviour {
 	
 	public void Update ()
 	{
-		bool flag = true;
 		screenPosition = Camera.main.WorldToScreenPoint(transform.position);
 		screenPosition.y = Screen.height - screenPosition.y;
         				
@@ -174,7 +173,7 @@ public class spiderScript : MonoBehaviour {
 		{
 			fireBallDamage = 0;
 			displayFireBallHealthBar = 0;
-		}else if (fireBallLocation.collider.enabled == flag)
+		}else if (fireBallLocation.collider.enabled == true)
 		{
 			fireBallDamage = 1;
 			displayFireBallHealthBar = 1;
@@ -185,7 +184,7 @@ public class spiderScript : MonoBehaviour {
 			thunderDamage = 0;
 			displayThunderHealthBar = 0;
 		}
-		else if (thunderLocation.collider.enabled == flag) 
+		else if (thunderLocation.collider.enabled == true) 
 		{
 			thunderDamage = 1;
 			displayThunderHealthBar = 1;
@@ -198,7 +197,7 @@ public class spiderScript : MonoBehaviour {
 				attackPlayer = 1;
 		}
 		
-		else if (tornadoLocation.collider.enabled == flag) 
+		else if (tornadoLocation.collider.enabled == true) 
 		{
 			tornadoDamage = 1;
 			if(reachPlayerBarrier == 1)

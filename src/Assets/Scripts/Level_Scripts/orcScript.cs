@@ -135,7 +135,6 @@ public class orcScript : MonoBehaviour
 	
 	//---------------------update---------------
 	public virtual void Update () {
-		bool checkFireBallStatus = true;
 		screenPosition = Camera.main.WorldToScreenPoint(transform.position);
 		screenPosition.y = Screen.height - screenPosition.y;
 		
@@ -173,7 +172,7 @@ public class orcScript : MonoBehaviour
 				fireBallDamage = 0;
 				displayFireBallHealthBar = 0;
 			}
-			else if(fireBallLocation.collider.enabled == checkFireBallStatus)
+			else if(fireBallLocation.collider.enabled == true)
 			{
 				fireBallDamage = 1;
 				displayFireBallHealthBar = 1;
@@ -184,7 +183,7 @@ public class orcScript : MonoBehaviour
 				thunderDamage = 0;
 				displayThunderHealthBar = 0;
 			}
-			else if(thunderLocation.collider.enabled == checkFireBallStatus)
+			else if(thunderLocation.collider.enabled == true)
 			{
 				thunderDamage = 1;
 				displayThunderHealthBar = 1;
@@ -196,7 +195,7 @@ public class orcScript : MonoBehaviour
 				if(reachPlayerBarrier == 1)
 					attackPlayer = 1;
 			}
-			else if(tornadoLocation.collider.enabled == checkFireBallStatus)
+			else if(tornadoLocation.collider.enabled == true)
 			{
 				tornadoDamage = 1;
 				if(reachPlayerBarrier == 1)
