@@ -79,17 +79,17 @@ public class pauseScript17 : MonoBehaviour
 		{
 			if (upgradeThunderLevelSpd < 8)
 			{
-				skillReloadSpeedThunder = (float)5;
+				skillReloadSpeedThunder = 5;
 			}
 			else
 			{
 				if (upgradeThunderLevelSpd <= 10)
 				{
-					skillReloadSpeedThunder = (float)10;
+					skillReloadSpeedThunder = 10;
 				}
 				else
 				{
-					skillReloadSpeedThunder = (float)5;
+					skillReloadSpeedThunder = 5;
 				}
 			}
 		}
@@ -101,17 +101,17 @@ public class pauseScript17 : MonoBehaviour
 		{
 			if (upgradeTornadoLevelSpd < 8)
 			{
-				skillReloadSpeedTornado = (float)5;
+				skillReloadSpeedTornado = 5;
 			}
 			else
 			{
 				if (upgradeTornadoLevelSpd <= 10)
 				{
-					skillReloadSpeedTornado = (float)10;
+					skillReloadSpeedTornado = 10;
 				}
 				else
 				{
-					skillReloadSpeedTornado = (float)5;
+					skillReloadSpeedTornado = 5;
 				}
 			}
 		}
@@ -123,17 +123,17 @@ public class pauseScript17 : MonoBehaviour
 		{
 			if (upgradeFireBallLevelSpd < 8)
 			{
-				skillReloadSpeedFireBall = (float)5;
+				skillReloadSpeedFireBall = 5;
 			}
 			else
 			{
 				if (upgradeFireBallLevelSpd <= 10)
 				{
-					skillReloadSpeedFireBall = (float)10;
+					skillReloadSpeedFireBall = 10;
 				}
 				else
 				{
-					skillReloadSpeedFireBall = (float)5;
+					skillReloadSpeedFireBall = 5;
 				}
 			}
 		}
@@ -143,9 +143,9 @@ public class pauseScript17 : MonoBehaviour
 		hitPause = 0;
 		checksShotGunWeaponPurchased2 = PlayerPrefs.GetInt ("shotGunPurchased");
 		checksLaserGunWeaponPurchased2 = PlayerPrefs.GetInt ("laserGunPurchased");
-		barSkillThunderDisplay = (float)0;
-		barSkillTornadoDisplay = (float)0;
-		barSkillFireBallDisplay = (float)0;
+		barSkillThunderDisplay = 0;
+		barSkillTornadoDisplay = 0;
+		barSkillFireBallDisplay = 0;
 		exitToLevelButton.SetActive (false);
 		resumeButton.SetActive (false);
 		skillTornadoSwitched = 0;
@@ -158,11 +158,11 @@ public class pauseScript17 : MonoBehaviour
 		{
 			if (Input.GetTouch (i).phase == TouchPhase.Began)
 			{
-				Ray ray_15 = Camera.main.ScreenPointToRay (Input.GetTouch(i).position);
-				RaycastHit hit_4 = default(RaycastHit);
-				if (Physics.Raycast (ray_15, out hit_4, (float)100))
+				Ray ray = Camera.main.ScreenPointToRay (Input.GetTouch(i).position);
+				RaycastHit hit = default(RaycastHit);
+				if (Physics.Raycast (ray, out hit, 100))
 				{
-					if (hit_4.collider.gameObject.tag == "pauseButton")
+					if (hit.collider.gameObject.tag == "pauseButton")
 					{
 						if (soundStatus != 0)
 						{
@@ -170,14 +170,14 @@ public class pauseScript17 : MonoBehaviour
 							audio.Play ();
 						}
 						hitPause = 1;
-						Time.timeScale = (float)0;
+						Time.timeScale = 0;
 						pauseButton.collider.enabled = false;
 						exitToLevelButton.SetActive (true);
 						resumeButton.SetActive (true);
 						weaponLeft.collider.enabled = false;
 						weaponRight.collider.enabled = false;
 					}
-					if (hit_4.collider.gameObject.tag == "resumeButton")
+					if (hit.collider.gameObject.tag == "resumeButton")
 					{
 						if (soundStatus != 0)
 						{
@@ -185,14 +185,14 @@ public class pauseScript17 : MonoBehaviour
 							audio.Play ();
 						}
 						hitPause = 0;
-						Time.timeScale = (float)1;
+						Time.timeScale = 1;
 						pauseButton.collider.enabled = true;
 						exitToLevelButton.SetActive (false);
 						resumeButton.SetActive (false);
 						weaponLeft.collider.enabled = true;
 						weaponRight.collider.enabled = true;
 					}
-					if (hit_4.collider.gameObject.tag == "quitPlayButton")
+					if (hit.collider.gameObject.tag == "quitPlayButton")
 					{
 						if (soundStatus != 0)
 						{
@@ -204,7 +204,7 @@ public class pauseScript17 : MonoBehaviour
 							AdmobAd.Instance().ShowInterstitialAd();
 						}
 						hitPause = 0;
-						Time.timeScale = (float)1;
+						Time.timeScale = 1;
 						pauseButton.collider.enabled = true;
 						exitToLevelButton.SetActive (false);
 						resumeButton.SetActive (false);
@@ -217,20 +217,20 @@ public class pauseScript17 : MonoBehaviour
 		}
 		if (((skillManager)skillMgr.GetComponent (typeof(skillManager))).reloadThunder == 1)
 		{
-			barSkillThunderDisplay = (float)0;
+			barSkillThunderDisplay = 0;
 			((skillManager)skillMgr.GetComponent (typeof(skillManager))).reloadThunder = 0;
 		}
 		if (((skillManager)skillMgr.GetComponent (typeof(skillManager))).reloadTornado == 1)
 		{
-			barSkillTornadoDisplay = (float)0;
+			barSkillTornadoDisplay = 0;
 			((skillManager)skillMgr.GetComponent (typeof(skillManager))).reloadTornado = 0;
 		}
 		if (((skillManager)skillMgr.GetComponent (typeof(skillManager))).reloadFireBall == 1)
 		{
-			barSkillFireBallDisplay = (float)0;
+			barSkillFireBallDisplay = 0;
 			((skillManager)skillMgr.GetComponent (typeof(skillManager))).reloadFireBall = 0;
 		}
-		if (!(barSkillThunderDisplay > (float)1) && hitPause == 0)
+		if (!(barSkillThunderDisplay > 1) && hitPause == 0)
 		{
 			thunderText.renderer.enabled = true;
 			reloadThunder (skillReloadSpeedThunder * Time.deltaTime);
@@ -239,7 +239,7 @@ public class pauseScript17 : MonoBehaviour
 		}
 		else
 		{
-			if (!(barSkillThunderDisplay < (float)1))
+			if (!(barSkillThunderDisplay < 1))
 			{
 				thunderText.renderer.enabled = false;
 				skillOneBG.SetActive (false);
@@ -248,7 +248,7 @@ public class pauseScript17 : MonoBehaviour
 		}
 		if (checksShotGunWeaponPurchased2 == 99)
 		{
-			if (!(barSkillTornadoDisplay > (float)1) && hitPause == 0)
+			if (!(barSkillTornadoDisplay > 1) && hitPause == 0)
 			{
 				tornadoText.renderer.enabled = true;
 				reloadTornado (skillReloadSpeedTornado * Time.deltaTime);
@@ -257,7 +257,7 @@ public class pauseScript17 : MonoBehaviour
 			}
 			else
 			{
-				if (!(barSkillTornadoDisplay < (float)1))
+				if (!(barSkillTornadoDisplay < 1))
 				{
 					tornadoText.renderer.enabled = false;
 					skillTwoBG.SetActive (false);
@@ -271,7 +271,7 @@ public class pauseScript17 : MonoBehaviour
 		}
 		if (checksLaserGunWeaponPurchased2 == 99)
 		{
-			if (!(barSkillFireBallDisplay > (float)1) && hitPause == 0)
+			if (!(barSkillFireBallDisplay > 1) && hitPause == 0)
 			{
 				fireballText.renderer.enabled = true;
 				reloadFireBall (skillReloadSpeedFireBall * Time.deltaTime);
@@ -280,7 +280,7 @@ public class pauseScript17 : MonoBehaviour
 			}
 			else
 			{
-				if (!(barSkillFireBallDisplay < (float)1))
+				if (!(barSkillFireBallDisplay < 1))
 				{
 					fireballText.renderer.enabled = false;
 					skillThreeBG.SetActive (false);
@@ -297,9 +297,9 @@ public class pauseScript17 : MonoBehaviour
 	public virtual void reloadThunder (float _reload)
 	{
 		skillThunderLife -= _reload;
-		if (!(skillThunderLife > (float)100))
+		if (!(skillThunderLife > 100))
 		{
-			barSkillThunderDisplay += (float)(_reload / 100);
+			barSkillThunderDisplay += _reload / 100;
 			((TextMesh)thunderText.GetComponent (typeof(TextMesh))).text = RuntimeServices.op_Addition (Mathf.Floor (barSkillThunderDisplay * 100).ToString (), "%");
 		}
 	}
@@ -307,9 +307,9 @@ public class pauseScript17 : MonoBehaviour
 	public virtual void reloadTornado (float _reload2)
 	{
 		skillTornadoLife -= _reload2;
-		if (!(skillTornadoLife > (float)100))
+		if (!(skillTornadoLife > 100))
 		{
-			barSkillTornadoDisplay += (float)(_reload2 / 100);
+			barSkillTornadoDisplay += _reload2 / 100;
 			((TextMesh)tornadoText.GetComponent (typeof(TextMesh))).text = RuntimeServices.op_Addition (Mathf.Floor (barSkillTornadoDisplay * 100).ToString (), "%");
 		}
 	}
@@ -317,9 +317,9 @@ public class pauseScript17 : MonoBehaviour
 	public virtual void reloadFireBall (float _reload3)
 	{
 		skillFireBallLife -= _reload3;
-		if (!(skillFireBallLife > (float)100))
+		if (!(skillFireBallLife > 100))
 		{
-			barSkillFireBallDisplay += (float)(_reload3 / 100);
+			barSkillFireBallDisplay += _reload3 / 100;
 			((TextMesh)fireballText.GetComponent (typeof(TextMesh))).text = RuntimeServices.op_Addition (Mathf.Floor (barSkillFireBallDisplay * 100).ToString (), "%");
 		}
 	}

@@ -67,58 +67,49 @@ public class pauseScript5 : MonoBehaviour
         this.upgradeThunderLevelSpd = PlayerPrefs.GetInt("upgradeThunder");
         this.upgradeTornadoLevelSpd = PlayerPrefs.GetInt("upgradeTornado");
         this.upgradeFireBallLevelSpd = PlayerPrefs.GetInt("upgradeFireball");
-        bool thunderBelowFive = this.upgradeThunderLevelSpd < 5;
-        if (thunderBelowFive)
+        if (this.upgradeThunderLevelSpd < 5)
         {
             this.skillReloadSpeedThunder = 3.3f;
         }
         else
         {
-            bool thunderBelowEight = this.upgradeThunderLevelSpd < 8;
-            if (thunderBelowEight)
+            if (this.upgradeThunderLevelSpd < 8)
             {
                 this.skillReloadSpeedThunder = 5f;
             }
             else
             {
-                bool thunderUpToTen = this.upgradeThunderLevelSpd <= 10;
-                if (thunderUpToTen) this.skillReloadSpeedThunder = 10f; else this.skillReloadSpeedThunder = 5f;
+                if (this.upgradeThunderLevelSpd <= 10) this.skillReloadSpeedThunder = 10f; else this.skillReloadSpeedThunder = 5f;
             }
         }
-        bool tornadoBelowFive = this.upgradeTornadoLevelSpd < 5;
-        if (tornadoBelowFive)
+        if (this.upgradeTornadoLevelSpd < 5)
         {
             this.skillReloadSpeedTornado = 3.3f;
         }
         else
         {
-            bool tornadoBelowEight = this.upgradeTornadoLevelSpd < 8;
-            if (tornadoBelowEight)
+            if (this.upgradeTornadoLevelSpd < 8)
             {
                 this.skillReloadSpeedTornado = 5f;
             }
             else
             {
-                bool tornadoUpToTen = this.upgradeTornadoLevelSpd <= 10;
-                if (tornadoUpToTen) this.skillReloadSpeedTornado = 10f; else this.skillReloadSpeedTornado = 5f;
+                if (this.upgradeTornadoLevelSpd <= 10) this.skillReloadSpeedTornado = 10f; else this.skillReloadSpeedTornado = 5f;
             }
         }
-        bool fireBallBelowFive = this.upgradeFireBallLevelSpd < 5;
-        if (fireBallBelowFive)
+        if (this.upgradeFireBallLevelSpd < 5)
         {
             this.skillReloadSpeedFireBall = 3.3f;
         }
         else
         {
-            bool fireBallBelowEight = this.upgradeFireBallLevelSpd < 8;
-            if (fireBallBelowEight)
+            if (this.upgradeFireBallLevelSpd < 8)
             {
                 this.skillReloadSpeedFireBall = 5f;
             }
             else
             {
-                bool fireBallUpToTen = this.upgradeFireBallLevelSpd <= 10;
-                if (fireBallUpToTen) this.skillReloadSpeedFireBall = 10f; else this.skillReloadSpeedFireBall = 5f;
+                if (this.upgradeFireBallLevelSpd <= 10) this.skillReloadSpeedFireBall = 10f; else this.skillReloadSpeedFireBall = 5f;
             }
         }
         this.soundStatus = PlayerPrefs.GetInt("sound");
@@ -140,19 +131,15 @@ public class pauseScript5 : MonoBehaviour
     {
         for (int index = 0; index < Input.touchCount; index++)
         {
-            bool touchBegan = Input.GetTouch(index).phase == TouchPhase.Began;
-            if (touchBegan)
+            if (Input.GetTouch(index).phase == TouchPhase.Began)
             {
                 Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(index).position);
                 RaycastHit hitToClick;
-                bool hasHit = Physics.Raycast(ray, out hitToClick, 100f);
-                if (hasHit)
+                if (Physics.Raycast(ray, out hitToClick, 100f))
                 {
-                    bool hitPauseButton = hitToClick.collider.gameObject.tag == "pauseButton";
-                    if (hitPauseButton)
+                    if (hitToClick.collider.gameObject.tag == "pauseButton")
                     {
-                        bool soundOn = this.soundStatus != 0;
-                        if (soundOn)
+                        if (this.soundStatus != 0)
                         {
                             this.audio.clip = this.pauseSound;
                             this.audio.Play();
@@ -165,11 +152,9 @@ public class pauseScript5 : MonoBehaviour
                         this.weaponLeft.collider.enabled = false;
                         this.weaponRight.collider.enabled = false;
                     }
-                    bool hitResumeButton = hitToClick.collider.gameObject.tag == "resumeButton";
-                    if (hitResumeButton)
+                    if (hitToClick.collider.gameObject.tag == "resumeButton")
                     {
-                        bool soundOn = this.soundStatus != 0;
-                        if (soundOn)
+                        if (this.soundStatus != 0)
                         {
                             this.audio.clip = this.pauseSound;
                             this.audio.Play();
@@ -182,17 +167,14 @@ public class pauseScript5 : MonoBehaviour
                         this.weaponLeft.collider.enabled = true;
                         this.weaponRight.collider.enabled = true;
                     }
-                    bool hitQuitButton = hitToClick.collider.gameObject.tag == "quitPlayButton";
-                    if (hitQuitButton)
+                    if (hitToClick.collider.gameObject.tag == "quitPlayButton")
                     {
-                        bool soundOn = this.soundStatus != 0;
-                        if (soundOn)
+                        if (this.soundStatus != 0)
                         {
                             this.audio.clip = this.pauseSound;
                             this.audio.Play();
                         }
-                        bool showAds = this.noAdsNow != 1;
-                        if (showAds) AdmobAd.Instance().ShowInterstitialAd();
+                        if (this.noAdsNow != 1) AdmobAd.Instance().ShowInterstitialAd();
                         this.hitPause = 0;
                         Time.timeScale = 1f;
                         this.pauseButton.collider.enabled = true;
@@ -205,26 +187,22 @@ public class pauseScript5 : MonoBehaviour
                 }
             }
         }
-        bool thunderReset = ((skillManager)this.skillMgr.GetComponent(typeof(skillManager))).reloadThunder == 1;
-        if (thunderReset)
+        if (((skillManager)this.skillMgr.GetComponent(typeof(skillManager))).reloadThunder == 1)
         {
             this.barSkillThunderDisplay = 0f;
             ((skillManager)this.skillMgr.GetComponent(typeof(skillManager))).reloadThunder = 0;
         }
-        bool tornadoReset = ((skillManager)this.skillMgr.GetComponent(typeof(skillManager))).reloadTornado == 1;
-        if (tornadoReset)
+        if (((skillManager)this.skillMgr.GetComponent(typeof(skillManager))).reloadTornado == 1)
         {
             this.barSkillTornadoDisplay = 0f;
             ((skillManager)this.skillMgr.GetComponent(typeof(skillManager))).reloadTornado = 0;
         }
-        bool fireBallReset = ((skillManager)this.skillMgr.GetComponent(typeof(skillManager))).reloadFireBall == 1;
-        if (fireBallReset)
+        if (((skillManager)this.skillMgr.GetComponent(typeof(skillManager))).reloadFireBall == 1)
         {
             this.barSkillFireBallDisplay = 0f;
             ((skillManager)this.skillMgr.GetComponent(typeof(skillManager))).reloadFireBall = 0;
         }
-        bool thunderReloading = !(this.barSkillThunderDisplay > 1) && this.hitPause == 0;
-        if (thunderReloading)
+        if (!(this.barSkillThunderDisplay > 1) && this.hitPause == 0)
         {
             this.thunderText.renderer.enabled = true;
             this.reloadThunder(this.skillReloadSpeedThunder * Time.deltaTime);
@@ -233,19 +211,16 @@ public class pauseScript5 : MonoBehaviour
         }
         else
         {
-            bool thunderReady = !(this.barSkillThunderDisplay < 1);
-            if (thunderReady)
+            if (!(this.barSkillThunderDisplay < 1))
             {
                 this.thunderText.renderer.enabled = false;
                 this.skillOneBG.SetActive(false);
                 this.skillThunder.collider.enabled = true;
             }
         }
-        bool shotGunPurchased = this.checksShotGunWeaponPurchased2 == 99;
-        if (shotGunPurchased)
+        if (this.checksShotGunWeaponPurchased2 == 99)
         {
-            bool tornadoReloading = !(this.barSkillTornadoDisplay > 1) && this.hitPause == 0;
-            if (tornadoReloading)
+            if (!(this.barSkillTornadoDisplay > 1) && this.hitPause == 0)
             {
                 this.tornadoText.renderer.enabled = true;
                 this.reloadTornado(this.skillReloadSpeedTornado * Time.deltaTime);
@@ -254,8 +229,7 @@ public class pauseScript5 : MonoBehaviour
             }
             else
             {
-                bool tornadoReady = !(this.barSkillTornadoDisplay < 1);
-                if (tornadoReady)
+                if (!(this.barSkillTornadoDisplay < 1))
                 {
                     this.tornadoText.renderer.enabled = false;
                     this.skillTwoBG.SetActive(false);
@@ -267,11 +241,9 @@ public class pauseScript5 : MonoBehaviour
         {
             this.skillTornado.collider.enabled = false;
         }
-        bool laserGunPurchased = this.checksLaserGunWeaponPurchased2 == 99;
-        if (laserGunPurchased)
+        if (this.checksLaserGunWeaponPurchased2 == 99)
         {
-            bool fireBallReloading = !(this.barSkillFireBallDisplay > 1) && this.hitPause == 0;
-            if (fireBallReloading)
+            if (!(this.barSkillFireBallDisplay > 1) && this.hitPause == 0)
             {
                 this.fireballText.renderer.enabled = true;
                 this.reloadFireBall(this.skillReloadSpeedFireBall * Time.deltaTime);
@@ -280,8 +252,7 @@ public class pauseScript5 : MonoBehaviour
             }
             else
             {
-                bool fireBallReady = !(this.barSkillFireBallDisplay < 1);
-                if (fireBallReady)
+                if (!(this.barSkillFireBallDisplay < 1))
                 {
                     this.fireballText.renderer.enabled = false;
                     this.skillThreeBG.SetActive(false);
@@ -298,8 +269,7 @@ public class pauseScript5 : MonoBehaviour
     public virtual void reloadThunder(float _reload)
     {
         this.skillThunderLife -= _reload;
-        bool lifeInRange = !(this.skillThunderLife > 100);
-        if (lifeInRange)
+        if (!(this.skillThunderLife > 100))
         {
             this.barSkillThunderDisplay = this.barSkillThunderDisplay + _reload / 100;
             ((TextMesh)this.thunderText.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition(Mathf.Floor(this.barSkillThunderDisplay * 100).ToString(), "%");
@@ -309,8 +279,7 @@ public class pauseScript5 : MonoBehaviour
     public virtual void reloadTornado(float _reload2)
     {
         this.skillTornadoLife -= _reload2;
-        bool lifeInRange = !(this.skillTornadoLife > 100);
-        if (lifeInRange)
+        if (!(this.skillTornadoLife > 100))
         {
             this.barSkillTornadoDisplay = this.barSkillTornadoDisplay + _reload2 / 100;
             ((TextMesh)this.tornadoText.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition(Mathf.Floor(this.barSkillTornadoDisplay * 100).ToString(), "%");
@@ -320,8 +289,7 @@ public class pauseScript5 : MonoBehaviour
     public virtual void reloadFireBall(float _reload3)
     {
         this.skillFireBallLife -= _reload3;
-        bool lifeInRange = !(this.skillFireBallLife > 100);
-        if (lifeInRange)
+        if (!(this.skillFireBallLife > 100))
         {
             this.barSkillFireBallDisplay = this.barSkillFireBallDisplay + _reload3 / 100;
             ((TextMesh)this.fireballText.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition(Mathf.Floor(this.barSkillFireBallDisplay * 100).ToString(), "%");
