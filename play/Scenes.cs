@@ -239,9 +239,9 @@ public static class Scenes
 		}
 		GameObject[] bullets = {
 			Build.Prefab("rifleBullet", "bullet", new Vector3(0.3f, 0.3f, 1.5f), typeof(Game2_Bullet)),
-			Build.Prefab("shotGunBlast", "shotLocation", new Vector3(2f, 2f, 2f), typeof(o)),
-			Build.Prefab("laserBullet", "bulletLaser", new Vector3(0.3f, 0.3f, 1.5f), typeof(g)),
-			Build.Prefab("rocket", "innerbulletRocketLauncher", new Vector3(0.5f, 0.5f, 1.5f), typeof(j)) };
+			Build.Prefab("shotGunBlast", "shotLocation", new Vector3(2f, 2f, 2f), typeof(Game2_ShotGunBlast)),
+			Build.Prefab("laserBullet", "bulletLaser", new Vector3(0.3f, 0.3f, 1.5f), typeof(Game2_LaserBullet)),
+			Build.Prefab("rocket", "innerbulletRocketLauncher", new Vector3(0.5f, 0.5f, 1.5f), typeof(Game2_Rocket)) };
 
 		Build.Script<speedManagerScript>(Build.Obj("SpeedManager", new Vector3(0f, -100f, 0f)));
 		Build.Script<skillManager>(Build.Obj("SkillManager", new Vector3(0f, -100f, 0f)));

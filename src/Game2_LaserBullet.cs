@@ -3,27 +3,27 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class o : MonoBehaviour 
+public class Game2_LaserBullet : MonoBehaviour 
 {
-	public float moveSpeed = 30f; 
+	public float moveSpeed = 30f;
 	public int damage = 40;
-	public float destroyTime = 3.1f;
-	public float destroyTimeCollider = 0.5f;
+	public float destroyTime = 1f;
 	public Transform spiderDamage;
-
+	public Transform spiderBlood;
+	public Transform barrelDamage;
+	public Transform TheLoomDamage;
 
 	public virtual void Start()
 	{
-		moveSpeed = 10f;
-		destroyTime = 3.1f;
+		moveSpeed = 15f;
+		destroyTime = 7f;
 		StartCoroutine(Destroy(destroyTime));
-		
-		destroyTimeCollider = 0.5f;
-		StartCoroutine(DestroyCollider(destroyTimeCollider));
 	}
 
 	public virtual void Update () 
 	{
+		transform.Translate(0f, 0f, -moveSpeed * Time.deltaTime);
+			
 		transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z);
 	}
 	
@@ -31,38 +31,61 @@ public class o : MonoBehaviour
 	{
 	    if (other.gameObject.tag == "PseudoSpider") 
 		{	
+			Destroy(this.gameObject);
 			Instantiate(spiderDamage, other.transform.position, other.transform.rotation);
+			Instantiate(spiderBlood, other.transform.position, other.transform.rotation);
 		}
 		
 		if (other.gameObject.tag == "PseudoSpiderRageTurbo") 
 		{	
-		    Destroy(this.gameObject);
+			Destroy(this.gameObject);
 			Instantiate(spiderDamage, other.transform.position, other.transform.rotation);
+			Instantiate(spiderBlood, other.transform.position, other.transform.rotation);
 		}
 		
 		if (other.gameObject.tag == "Warrier3DsMax") 
 		{	
+			Destroy(this.gameObject);
 			Instantiate(spiderDamage, other.transform.position, other.transform.rotation);
+			Instantiate(spiderBlood, other.transform.position, other.transform.rotation);
 		}
 		
 		if (other.gameObject.tag == "Warrier3DsMaxNoWeaponIron") 
 		{	
+			Destroy(this.gameObject);
 			Instantiate(spiderDamage, other.transform.position, other.transform.rotation);
+			Instantiate(spiderBlood, other.transform.position, other.transform.rotation);
 		}
 		
 		if (other.gameObject.tag == "demon3dsMaxMini") 
 		{	
+			Destroy(this.gameObject);
+			Instantiate(spiderDamage, other.transform.position, other.transform.rotation);
+			Instantiate(spiderBlood, other.transform.position, other.transform.rotation);
+		}
+		
+		if (other.gameObject.tag == "demon3dsMax") 
+		{	
+			Destroy(this.gameObject);
 			Instantiate(spiderDamage, other.transform.position, other.transform.rotation);
 		}
 		
 		if (other.gameObject.tag == "kingball") 
 		{	
-			
+			Destroy(this.gameObject);
 			Instantiate(spiderDamage, other.transform.position, other.transform.rotation);
 		}
 		
-		if (other.gameObject.tag == "demon3dsMax") 
+		if (other.gameObject.tag == "TheLoom") 
 		{	
+			Destroy(this.gameObject);
+		
+			var theHeight = 1.82f; 
+			var newPos = transform.position; 
+			newPos.y = theHeight; 
+			transform.position = newPos;
+			
+			Instantiate(TheLoomDamage, transform.position, transform.rotation);
 		}
     }
 	
@@ -70,12 +93,6 @@ public class o : MonoBehaviour
 	{
 		yield return new WaitForSeconds(_time);
 		Destroy(this.gameObject);	
-	}
-	
-	public virtual IEnumerator DestroyCollider(float _timeCollider)
-	{
-		yield return new WaitForSeconds(_timeCollider);
-		transform.collider.enabled = false;	
 	}
 	
 }

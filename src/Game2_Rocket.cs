@@ -3,7 +3,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class j : MonoBehaviour 
+public class Game2_Rocket : MonoBehaviour 
 {
 	public float moveSpeed = 5f;
 	public int damage = 40;
