@@ -63,88 +63,88 @@ public int initiateChangeFreeCashTexture;
         if (!(aspectValue < 1.8550725f))
         {
             float x = 39.34655f;
-            Vector3 tmpScale4 = platform.transform.localScale;
-            tmpScale4.x = x;
-            platform.transform.localScale = tmpScale4;
+            Vector3 platformScale = platform.transform.localScale;
+            platformScale.x = x;
+            platform.transform.localScale = platformScale;
         }
 
         else if (!(aspectValue < 1.58f) && !(aspectValue >= 1.62f))
         {
             float x = 34.53131f;
-            Vector3 tmpScale4 = platform.transform.localScale;
-            tmpScale4.x = x;
-            platform.transform.localScale = tmpScale4;
+            Vector3 platformScale = platform.transform.localScale;
+            platformScale.x = x;
+            platform.transform.localScale = platformScale;
             x = -1.12f;
-            Vector3 tmp4 = loader.transform.position;
-            tmp4.x = x;
-            loader.transform.position = tmp4;
+            Vector3 loaderPosition = loader.transform.position;
+            loaderPosition.x = x;
+            loader.transform.position = loaderPosition;
 
         }
         else if (!(aspectValue < 1.7f) && !(aspectValue >= 1.8f))
         {
             float x = 37.57464f;
-            Vector3 tmpScale4 = platform.transform.localScale;
-            tmpScale4.x = x;
-            platform.transform.localScale = tmpScale4;
+            Vector3 platformScale = platform.transform.localScale;
+            platformScale.x = x;
+            platform.transform.localScale = platformScale;
             x = -1.157852f;
-            Vector3 tmp4 = loader.transform.position;
-            tmp4.x = x;
-            loader.transform.position = tmp4;
+            Vector3 loaderPosition = loader.transform.position;
+            loaderPosition.x = x;
+            loader.transform.position = loaderPosition;
         }
         else if (!(aspectValue < 1.2f) && !(aspectValue >= 1.28f))
         {
             float x = 26.9499f;
-            Vector3 tmpScale4 = platform.transform.localScale;
-            tmpScale4.x = x;
-            platform.transform.localScale = tmpScale4;
+            Vector3 platformScale = platform.transform.localScale;
+            platformScale.x = x;
+            platform.transform.localScale = platformScale;
             x = -1.119872f;
-            Vector3 tmp4 = loader.transform.position;
-            tmp4.x = x;
-            loader.transform.position = tmp4;
+            Vector3 loaderPosition = loader.transform.position;
+            loaderPosition.x = x;
+            loader.transform.position = loaderPosition;
         }
         else if (!(aspectValue < 1.63f) && !(aspectValue >= 1.7f))
         {
             float x = 35.76976f;
-            Vector3 tmpScale4 = platform.transform.localScale;
-            tmpScale4.x = x;
-            platform.transform.localScale = tmpScale4;
+            Vector3 platformScale = platform.transform.localScale;
+            platformScale.x = x;
+            platform.transform.localScale = platformScale;
             x = -1.158181f;
-            Vector3 tmp4 = loader.transform.position;
-            tmp4.x = x;
-            loader.transform.position = tmp4;
+            Vector3 loaderPosition = loader.transform.position;
+            loaderPosition.x = x;
+            loader.transform.position = loaderPosition;
         }
         else if (!(aspectValue < 1.28f) && !(aspectValue >= 1.4f))
         {
             float x = 29.54546f;
-            Vector3 tmpScale4 = platform.transform.localScale;
-            tmpScale4.x = x;
-            platform.transform.localScale = tmpScale4;
+            Vector3 platformScale = platform.transform.localScale;
+            platformScale.x = x;
+            platform.transform.localScale = platformScale;
             x = -1.157852f;
-            Vector3 tmp4 = loader.transform.position;
-            tmp4.x = x;
-            loader.transform.position = tmp4;
+            Vector3 loaderPosition = loader.transform.position;
+            loaderPosition.x = x;
+            loader.transform.position = loaderPosition;
         }
         else if (!(aspectValue < 1.48f) && !(aspectValue >= 1.58f))
         {
             float x = 31.99802f;
-            Vector3 tmpScale4 = platform.transform.localScale;
-            tmpScale4.x = x;
-            platform.transform.localScale = tmpScale4;
+            Vector3 platformScale = platform.transform.localScale;
+            platformScale.x = x;
+            platform.transform.localScale = platformScale;
             x = -1.157411f;
-            Vector3 tmp4 = loader.transform.position;
-            tmp4.x = x;
-            loader.transform.position = tmp4;
+            Vector3 loaderPosition = loader.transform.position;
+            loaderPosition.x = x;
+            loader.transform.position = loaderPosition;
         }
         else
         {
             float x = 35.76976f;
-            Vector3 tmpScale4 = platform.transform.localScale;
-            tmpScale4.x = x;
-            platform.transform.localScale = tmpScale4;
+            Vector3 platformScale = platform.transform.localScale;
+            platformScale.x = x;
+            platform.transform.localScale = platformScale;
             x = -1.158181f;
-            Vector3 tmp4 = loader.transform.position;
-            tmp4.x = x;
-            loader.transform.position = tmp4;
+            Vector3 loaderPosition = loader.transform.position;
+            loaderPosition.x = x;
+            loader.transform.position = loaderPosition;
         }
 
         
@@ -276,7 +276,7 @@ public int initiateChangeFreeCashTexture;
 			PlayerPrefs.SetFloat("rocketWeaponDamageDemonMini",100);
 			
 			
-			PlayerPrefs.SetInt ("firstTimePlay", System.Convert.ToInt32(true));
+			PlayerPrefs.SetInt ("firstTimePlay", 1);
 			
 		}
 
@@ -370,7 +370,7 @@ public int initiateChangeFreeCashTexture;
 								}
 								
 								
-								StartCoroutine(swtichToLevel(3.0f,3));
+								StartCoroutine(switchToLevel(3.0f,3));
 							}
 
 							if(hit.collider.gameObject.tag == "achievement")
@@ -385,7 +385,7 @@ public int initiateChangeFreeCashTexture;
 									audio.clip = menuButtonSound;
 									audio.Play();
 								}
-								StartCoroutine(swtichToLevel(3.0f,4));
+								StartCoroutine(switchToLevel(3.0f,4));
 							}
 			
 							if(hit.collider.gameObject.tag == "playButton")
@@ -401,7 +401,7 @@ public int initiateChangeFreeCashTexture;
 									audio.Play();
 								}
 
-								StartCoroutine(swtichToLevel(3.0f,1));
+								StartCoroutine(switchToLevel(3.0f,1));
 
 								
 							}
@@ -420,7 +420,7 @@ public int initiateChangeFreeCashTexture;
 									audio.Play();
 								}
 
-								StartCoroutine(swtichToLevel(3.0f,2));
+								StartCoroutine(switchToLevel(3.0f,2));
 							}
 							if(hit.collider.gameObject.tag == "exitButton")
 							{
@@ -480,7 +480,7 @@ public int initiateChangeFreeCashTexture;
 
 	}
 
-	 public virtual System.Collections.IEnumerator swtichToLevel(float _time,int sceneNum)
+	 public virtual System.Collections.IEnumerator switchToLevel(float _time,int sceneNum)
 	{
 		loader.SetActive(true);
 		loading = 1;

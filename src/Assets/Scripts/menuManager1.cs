@@ -78,88 +78,88 @@ public float aspectValue;
         if (!(aspectValue < 1.8550725f))
         {
             float x = 41.13623f;
-            Vector3 tmpScale4 = platform.transform.localScale;
-            tmpScale4.x = x;
-            platform.transform.localScale = tmpScale4;
+            Vector3 platformScale = platform.transform.localScale;
+            platformScale.x = x;
+            platform.transform.localScale = platformScale;
         }
 
         else if (!(aspectValue < 1.58f) && !(aspectValue >= 1.62f))
         {
             float x = 34.53131f;
-            Vector3 tmpScale4 = platform.transform.localScale;
-            tmpScale4.x = x;
-            platform.transform.localScale = tmpScale4;
+            Vector3 platformScale = platform.transform.localScale;
+            platformScale.x = x;
+            platform.transform.localScale = platformScale;
             x = -1.12f;
-            Vector3 tmp4 = loader.transform.position;
-            tmp4.x = x;
-            loader.transform.position = tmp4;
+            Vector3 loaderPosition = loader.transform.position;
+            loaderPosition.x = x;
+            loader.transform.position = loaderPosition;
 
         }
         else if (!(aspectValue < 1.7f) && !(aspectValue >= 1.8f))
         {
             float x = 37.57464f;
-            Vector3 tmpScale4 = platform.transform.localScale;
-            tmpScale4.x = x;
-            platform.transform.localScale = tmpScale4;
+            Vector3 platformScale = platform.transform.localScale;
+            platformScale.x = x;
+            platform.transform.localScale = platformScale;
             x = -1.157852f;
-            Vector3 tmp4 = loader.transform.position;
-            tmp4.x = x;
-            loader.transform.position = tmp4;
+            Vector3 loaderPosition = loader.transform.position;
+            loaderPosition.x = x;
+            loader.transform.position = loaderPosition;
         }
         else if (!(aspectValue < 1.2f) && !(aspectValue >= 1.28f))
         {
             float x = 26.9499f;
-            Vector3 tmpScale4 = platform.transform.localScale;
-            tmpScale4.x = x;
-            platform.transform.localScale = tmpScale4;
+            Vector3 platformScale = platform.transform.localScale;
+            platformScale.x = x;
+            platform.transform.localScale = platformScale;
             x = -1.119872f;
-            Vector3 tmp4 = loader.transform.position;
-            tmp4.x = x;
-            loader.transform.position = tmp4;
+            Vector3 loaderPosition = loader.transform.position;
+            loaderPosition.x = x;
+            loader.transform.position = loaderPosition;
         }
         else if (!(aspectValue < 1.63f) && !(aspectValue >= 1.7f))
         {
             float x = 35.76976f;
-            Vector3 tmpScale4 = platform.transform.localScale;
-            tmpScale4.x = x;
-            platform.transform.localScale = tmpScale4;
+            Vector3 platformScale = platform.transform.localScale;
+            platformScale.x = x;
+            platform.transform.localScale = platformScale;
             x = -1.158181f;
-            Vector3 tmp4 = loader.transform.position;
-            tmp4.x = x;
-            loader.transform.position = tmp4;
+            Vector3 loaderPosition = loader.transform.position;
+            loaderPosition.x = x;
+            loader.transform.position = loaderPosition;
         }
         else if (!(aspectValue < 1.28f) && !(aspectValue >= 1.4f))
         {
             float x = 29.54546f;
-            Vector3 tmpScale4 = platform.transform.localScale;
-            tmpScale4.x = x;
-            platform.transform.localScale = tmpScale4;
+            Vector3 platformScale = platform.transform.localScale;
+            platformScale.x = x;
+            platform.transform.localScale = platformScale;
             x = -1.157852f;
-            Vector3 tmp4 = loader.transform.position;
-            tmp4.x = x;
-            loader.transform.position = tmp4;
+            Vector3 loaderPosition = loader.transform.position;
+            loaderPosition.x = x;
+            loader.transform.position = loaderPosition;
         }
         else if (!(aspectValue < 1.48f) && !(aspectValue >= 1.58f))
         {
             float x = 31.99802f;
-            Vector3 tmpScale4 = platform.transform.localScale;
-            tmpScale4.x = x;
-            platform.transform.localScale = tmpScale4;
+            Vector3 platformScale = platform.transform.localScale;
+            platformScale.x = x;
+            platform.transform.localScale = platformScale;
             x = -1.157411f;
-            Vector3 tmp4 = loader.transform.position;
-            tmp4.x = x;
-            loader.transform.position = tmp4;
+            Vector3 loaderPosition = loader.transform.position;
+            loaderPosition.x = x;
+            loader.transform.position = loaderPosition;
         }
         else
         {
             float x = 35.76976f;
-            Vector3 tmpScale4 = platform.transform.localScale;
-            tmpScale4.x = x;
-            platform.transform.localScale = tmpScale4;
+            Vector3 platformScale = platform.transform.localScale;
+            platformScale.x = x;
+            platform.transform.localScale = platformScale;
             x = -1.158181f;
-            Vector3 tmp4 = loader.transform.position;
-            tmp4.x = x;
-            loader.transform.position = tmp4;
+            Vector3 loaderPosition = loader.transform.position;
+            loaderPosition.x = x;
+            loader.transform.position = loaderPosition;
         }
 		
 	}
@@ -222,7 +222,7 @@ public float aspectValue;
 								}
 								
 								
-								StartCoroutine(swtichToLevel(3.0f,3));
+								StartCoroutine(switchToLevel(3.0f,3));
 							}
 
 							if(hit.collider.gameObject.tag == "rating")
@@ -245,7 +245,7 @@ public float aspectValue;
 			}
 		}
 	}
-	public virtual System.Collections.IEnumerator swtichToLevel(float _time,int sceneNum)
+	public virtual System.Collections.IEnumerator switchToLevel(float _time,int sceneNum)
 	{
 		loader.SetActive(true);
 		loading = 1;

@@ -109,14 +109,14 @@ public class soundMgr : MonoBehaviour {
 										crossOnMusic.SetActive(true);
 										MusicOn.SetActive(false);
 										MusicOff.SetActive(true);
-										GameObject Obj1 = GameObject.Find("MenuMusic");
-										GameObject Obj2 = GameObject.Find("MenuMusic(Clone)");
+										GameObject menuMusic = GameObject.Find("MenuMusic");
+										GameObject menuMusicClone = GameObject.Find("MenuMusic(Clone)");
 										
-										if(Obj1)
-											Destroy(Obj1);
+										if(menuMusic)
+											Destroy(menuMusic);
 										
-										if(Obj2)
-											Destroy(Obj2);
+										if(menuMusicClone)
+											Destroy(menuMusicClone);
 									}else if (music==0){
 										PlayerPrefs.SetInt("music",1);
 										music=1;
@@ -151,14 +151,14 @@ public class soundMgr : MonoBehaviour {
 										audio.clip=backSettingButtonSound;
 										audio.Play();
 									}
-									StartCoroutine(swtichToLevel(3.0f));
+									StartCoroutine(switchToLevel(3.0f));
 								}
 					}
 				}
 			}
 		}
 	}
-	IEnumerator swtichToLevel(float _time){
+	IEnumerator switchToLevel(float _time){
 		yield return new WaitForSeconds(_time);
 		Application.LoadLevel("MenuScene");
 	}

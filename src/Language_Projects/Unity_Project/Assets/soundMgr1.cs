@@ -80,14 +80,14 @@ public class soundMgr1 : MonoBehaviour {
 										audio.clip=backSettingButtonSound;
 										audio.Play();
 									}
-									StartCoroutine(swtichToLevel(3.0f));
+									StartCoroutine(switchToLevel(3.0f));
 								}
 					}
 				}
 			}
 		}
 	}
-	IEnumerator swtichToLevel(float _time){
+	IEnumerator switchToLevel(float _time){
 		yield return new WaitForSeconds(_time);
 		Application.LoadLevel("MenuScene");
 	}

@@ -37,7 +37,7 @@ public class theEndbackButton : MonoBehaviour {
 									}
 									loader.SetActive(true);
 									loading=1;
-									StartCoroutine(swtichToLevel(1.0f));
+									StartCoroutine(switchToLevel(1.0f));
 							}
 					}
 				}
@@ -49,7 +49,7 @@ public class theEndbackButton : MonoBehaviour {
 		yield return new WaitForSeconds(_time);
 		appearEndButton=1;
 	}
-	IEnumerator swtichToLevel(float _time){
+	IEnumerator switchToLevel(float _time){
 		yield return new WaitForSeconds(_time);
 		Application.LoadLevel("Levels");
 	}

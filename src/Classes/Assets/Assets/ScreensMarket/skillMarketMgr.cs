@@ -648,7 +648,7 @@ public GameObject purchaseScreen ;
 				  
 					loader.SetActive(true);
 					loading = 1;
-				  	StartCoroutine(swtichToLevel(1.0f));
+				  	StartCoroutine(switchToLevel(1.0f));
 				  }
 				  
 
@@ -662,7 +662,7 @@ public GameObject purchaseScreen ;
 					}
 				  
 					
-				  	StartCoroutine(swtichToWeapon(1.0f));
+				  	StartCoroutine(switchToWeapon(1.0f));
 				  }
 				  
 				  
@@ -682,87 +682,87 @@ public GameObject purchaseScreen ;
 						
 					//if level is 1
 					if(selectedPlaylevel == 1)
-				  	StartCoroutine(swtichToPlay(1.0f,selectedPlaylevel));
+				  	StartCoroutine(switchToPlay(1.0f,selectedPlaylevel));
 				  	
 				    //if level is 1.1
 				    if(selectedPlaylevel == 2)
-				  	StartCoroutine(swtichToPlay(1.0f,selectedPlaylevel));
+				  	StartCoroutine(switchToPlay(1.0f,selectedPlaylevel));
 				  	
 				  	//if level is 1.2
 				  	if(selectedPlaylevel == 3)
-				  	StartCoroutine(swtichToPlay(1.0f,selectedPlaylevel));
+				  	StartCoroutine(switchToPlay(1.0f,selectedPlaylevel));
 				  	
 				  	//if level is 2
 				  	if(selectedPlaylevel == 4)
-				  	StartCoroutine(swtichToPlay(1.0f,selectedPlaylevel));
+				  	StartCoroutine(switchToPlay(1.0f,selectedPlaylevel));
 				  	
 				  	//if level is 2.1
 				    if(selectedPlaylevel == 5)
-				  	StartCoroutine(swtichToPlay(1.0f,selectedPlaylevel));
+				  	StartCoroutine(switchToPlay(1.0f,selectedPlaylevel));
 				  	
 				  	//if level is 3
 				    if(selectedPlaylevel == 6)
-				  	StartCoroutine(swtichToPlay(1.0f,selectedPlaylevel));
+				  	StartCoroutine(switchToPlay(1.0f,selectedPlaylevel));
 				  	
 				  	//if level is 3.1 
 				    if(selectedPlaylevel == 7)
-				  	StartCoroutine(swtichToPlay(1.0f,selectedPlaylevel));
+				  	StartCoroutine(switchToPlay(1.0f,selectedPlaylevel));
 				  	
 				  	//if level is 4
 				    if(selectedPlaylevel == 8)
-				  	StartCoroutine(swtichToPlay(1.0f,selectedPlaylevel));
+				  	StartCoroutine(switchToPlay(1.0f,selectedPlaylevel));
 				  	
 				  	//if level is 4.1
 				    if(selectedPlaylevel == 9)
-				  	StartCoroutine(swtichToPlay(1.0f,selectedPlaylevel));
+				  	StartCoroutine(switchToPlay(1.0f,selectedPlaylevel));
 				  	
 				  	//if level is 4.2
 				    if(selectedPlaylevel == 10)
-				  	StartCoroutine(swtichToPlay(1.0f,selectedPlaylevel));
+				  	StartCoroutine(switchToPlay(1.0f,selectedPlaylevel));
 				  	
 				  	//if level is 5
 				  	if(selectedPlaylevel == 11)
-				  	StartCoroutine(swtichToPlay(1.0f,selectedPlaylevel));
+				  	StartCoroutine(switchToPlay(1.0f,selectedPlaylevel));
 				  	
 				  	//if level is 5.1
 				 	if(selectedPlaylevel == 12)
-				  	StartCoroutine(swtichToPlay(1.0f,selectedPlaylevel));
+				  	StartCoroutine(switchToPlay(1.0f,selectedPlaylevel));
 				  	
 				  	//if level is 6
 				 	if(selectedPlaylevel == 13)
-				  	StartCoroutine(swtichToPlay(1.0f,selectedPlaylevel));
+				  	StartCoroutine(switchToPlay(1.0f,selectedPlaylevel));
 				  	
 				  	//if level is 6.1
 				 	if(selectedPlaylevel == 14)
-				  	StartCoroutine(swtichToPlay(1.0f,selectedPlaylevel));
+				  	StartCoroutine(switchToPlay(1.0f,selectedPlaylevel));
 				  	
 				  	//if level is 6.2
 				 	if(selectedPlaylevel == 15)
-				  	StartCoroutine(swtichToPlay(1.0f,selectedPlaylevel));
+				  	StartCoroutine(switchToPlay(1.0f,selectedPlaylevel));
 				  	
 				  	//if level is 7
 				 	if(selectedPlaylevel == 16)
-				  	StartCoroutine(swtichToPlay(1.0f,selectedPlaylevel));
+				  	StartCoroutine(switchToPlay(1.0f,selectedPlaylevel));
 				  	
 				  	//if level is 7.1
 				 	if(selectedPlaylevel == 17)
-				  	StartCoroutine(swtichToPlay(1.0f,selectedPlaylevel));
+				  	StartCoroutine(switchToPlay(1.0f,selectedPlaylevel));
 				  	
 				  	//if level is 7.2
 				 	if(selectedPlaylevel == 18)
-				  	StartCoroutine(swtichToPlay(1.0f,selectedPlaylevel));
+				  	StartCoroutine(switchToPlay(1.0f,selectedPlaylevel));
 				  	
 				  	//if level is 7.3
 				 	if(selectedPlaylevel == 19)
-				  	StartCoroutine(swtichToPlay(1.0f,selectedPlaylevel));
+				  	StartCoroutine(switchToPlay(1.0f,selectedPlaylevel));
 				  	
 				  	//if level is 7.4
 				 	if(selectedPlaylevel == 20)
-				  	StartCoroutine(swtichToPlay(1.0f,selectedPlaylevel));
+				  	StartCoroutine(switchToPlay(1.0f,selectedPlaylevel));
 				  	
 				  	//if level is 8
 				 	if(selectedPlaylevel == 21)
-				  	StartCoroutine(swtichToPlay(1.0f,selectedPlaylevel));
+				  	StartCoroutine(switchToPlay(1.0f,selectedPlaylevel));
 				  	
 				  	
 				  
@@ -1478,7 +1478,7 @@ public GameObject purchaseScreen ;
 	
 	}
 	
-	public IEnumerator swtichToPlay(float _time, int level) //includes which level the player will get to play
+	public IEnumerator switchToPlay(float _time, int level) //includes which level the player will get to play
 	{
 			yield return new WaitForSeconds(_time);
 			if(level == 1)
@@ -1550,7 +1550,7 @@ public GameObject purchaseScreen ;
 	
 	}
 	
-	public IEnumerator swtichToWeapon(float _time)
+	public IEnumerator switchToWeapon(float _time)
 	{
 			yield return new WaitForSeconds(_time);
 			Application.LoadLevel("Market - Weapon");
@@ -1558,7 +1558,7 @@ public GameObject purchaseScreen ;
 		
 	}
 	
-	public IEnumerator swtichToLevel(float _time)
+	public IEnumerator switchToLevel(float _time)
 	{
 			yield return new WaitForSeconds(_time);
 			Application.LoadLevel("Levels");

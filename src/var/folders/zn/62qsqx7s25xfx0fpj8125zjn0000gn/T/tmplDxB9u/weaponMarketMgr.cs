@@ -299,7 +299,7 @@ public class weaponMarketMgr : UnityEngine.MonoBehaviour
 										purchaseScreen.SetActive(true);
 										purchaseActive = 1;
 										insuffFund.SetActive(true);
-										StartCoroutine(clearOffInsFundMesage(1));
+										StartCoroutine(clearOffInsFundMessage(1));
 									}
 								}
 							}
@@ -334,7 +334,7 @@ public class weaponMarketMgr : UnityEngine.MonoBehaviour
 										purchaseScreen.SetActive(true);
 										purchaseActive = 1;
 										insuffFund.SetActive(true);
-										StartCoroutine(clearOffInsFundMesage(1));
+										StartCoroutine(clearOffInsFundMessage(1));
 									}
 								}
 							}
@@ -369,7 +369,7 @@ public class weaponMarketMgr : UnityEngine.MonoBehaviour
 										purchaseScreen.SetActive(true);
 										purchaseActive = 1;
 										insuffFund.SetActive(true);
-										StartCoroutine(clearOffInsFundMesage(1));
+										StartCoroutine(clearOffInsFundMessage(1));
 									}
 								}
 							}
@@ -380,7 +380,7 @@ public class weaponMarketMgr : UnityEngine.MonoBehaviour
 									this.audio.clip = menubarSound;
 									this.audio.Play();
 								}
-								StartCoroutine(swtichToSkill(1));
+								StartCoroutine(switchToSkill(1));
 							}
 							if (hit.collider.gameObject.tag == "backButtonMarketWeapon")
 							{
@@ -391,7 +391,7 @@ public class weaponMarketMgr : UnityEngine.MonoBehaviour
 								}
 								loader.SetActive(true);
 								loading = 1;
-								StartCoroutine(swtichToLevel(1));
+								StartCoroutine(switchToLevel(1));
 							}
 							if (hit.collider.gameObject.tag == "startButton")
 							{
@@ -403,47 +403,47 @@ public class weaponMarketMgr : UnityEngine.MonoBehaviour
 									this.audio.Play();
 								}
 								if (selectedPlaylevel == 1)
-									StartCoroutine(swtichToPlay(1, selectedPlaylevel));
+									StartCoroutine(switchToPlay(1, selectedPlaylevel));
 								if (selectedPlaylevel == 2)
-									StartCoroutine(swtichToPlay(1, selectedPlaylevel));
+									StartCoroutine(switchToPlay(1, selectedPlaylevel));
 								if (selectedPlaylevel == 3)
-									StartCoroutine(swtichToPlay(1, selectedPlaylevel));
+									StartCoroutine(switchToPlay(1, selectedPlaylevel));
 								if (selectedPlaylevel == 4)
-									StartCoroutine(swtichToPlay(1, selectedPlaylevel));
+									StartCoroutine(switchToPlay(1, selectedPlaylevel));
 								if (selectedPlaylevel == 5)
-									StartCoroutine(swtichToPlay(1, selectedPlaylevel));
+									StartCoroutine(switchToPlay(1, selectedPlaylevel));
 								if (selectedPlaylevel == 6)
-									StartCoroutine(swtichToPlay(1, selectedPlaylevel));
+									StartCoroutine(switchToPlay(1, selectedPlaylevel));
 								if (selectedPlaylevel == 7)
-									StartCoroutine(swtichToPlay(1, selectedPlaylevel));
+									StartCoroutine(switchToPlay(1, selectedPlaylevel));
 								if (selectedPlaylevel == 8)
-									StartCoroutine(swtichToPlay(1, selectedPlaylevel));
+									StartCoroutine(switchToPlay(1, selectedPlaylevel));
 								if (selectedPlaylevel == 9)
-									StartCoroutine(swtichToPlay(1, selectedPlaylevel));
+									StartCoroutine(switchToPlay(1, selectedPlaylevel));
 								if (selectedPlaylevel == 10)
-									StartCoroutine(swtichToPlay(1, selectedPlaylevel));
+									StartCoroutine(switchToPlay(1, selectedPlaylevel));
 								if (selectedPlaylevel == 11)
-									StartCoroutine(swtichToPlay(1, selectedPlaylevel));
+									StartCoroutine(switchToPlay(1, selectedPlaylevel));
 								if (selectedPlaylevel == 12)
-									StartCoroutine(swtichToPlay(1, selectedPlaylevel));
+									StartCoroutine(switchToPlay(1, selectedPlaylevel));
 								if (selectedPlaylevel == 13)
-									StartCoroutine(swtichToPlay(1, selectedPlaylevel));
+									StartCoroutine(switchToPlay(1, selectedPlaylevel));
 								if (selectedPlaylevel == 14)
-									StartCoroutine(swtichToPlay(1, selectedPlaylevel));
+									StartCoroutine(switchToPlay(1, selectedPlaylevel));
 								if (selectedPlaylevel == 15)
-									StartCoroutine(swtichToPlay(1, selectedPlaylevel));
+									StartCoroutine(switchToPlay(1, selectedPlaylevel));
 								if (selectedPlaylevel == 16)
-									StartCoroutine(swtichToPlay(1, selectedPlaylevel));
+									StartCoroutine(switchToPlay(1, selectedPlaylevel));
 								if (selectedPlaylevel == 17)
-									StartCoroutine(swtichToPlay(1, selectedPlaylevel));
+									StartCoroutine(switchToPlay(1, selectedPlaylevel));
 								if (selectedPlaylevel == 18)
-									StartCoroutine(swtichToPlay(1, selectedPlaylevel));
+									StartCoroutine(switchToPlay(1, selectedPlaylevel));
 								if (selectedPlaylevel == 19)
-									StartCoroutine(swtichToPlay(1, selectedPlaylevel));
+									StartCoroutine(switchToPlay(1, selectedPlaylevel));
 								if (selectedPlaylevel == 20)
-									StartCoroutine(swtichToPlay(1, selectedPlaylevel));
+									StartCoroutine(switchToPlay(1, selectedPlaylevel));
 								if (selectedPlaylevel == 21)
-									StartCoroutine(swtichToPlay(1, selectedPlaylevel));
+									StartCoroutine(switchToPlay(1, selectedPlaylevel));
 							}
 						}
 					}
@@ -587,25 +587,25 @@ public class weaponMarketMgr : UnityEngine.MonoBehaviour
 		unlockLevel5.SetActive(false);
 	}
 	
-	public virtual System.Collections.IEnumerator clearOffInsFundMesage(float _time)
+	public virtual System.Collections.IEnumerator clearOffInsFundMessage(float _time)
 	{
 		yield return new UnityEngine.WaitForSeconds(_time);
 		insuffFund.SetActive(false);
 	}
 	
-	public virtual System.Collections.IEnumerator swtichToSkill(float _time)
+	public virtual System.Collections.IEnumerator switchToSkill(float _time)
 	{
 		yield return new UnityEngine.WaitForSeconds(_time);
 		UnityEngine.Application.LoadLevel("Market - Skill");
 	}
 	
-	public virtual System.Collections.IEnumerator swtichToLevel(float _time)
+	public virtual System.Collections.IEnumerator switchToLevel(float _time)
 	{
 		yield return new UnityEngine.WaitForSeconds(_time);
 		UnityEngine.Application.LoadLevel("Levels");
 	}
 	
-	public virtual System.Collections.IEnumerator swtichToPlay(float _time, int level)
+	public virtual System.Collections.IEnumerator switchToPlay(float _time, int level)
 	{
 		yield return new UnityEngine.WaitForSeconds(_time);
 		if (level == 1)
