@@ -10,33 +10,33 @@ public class spiderMenu : MonoBehaviour
     }
 	
 	void  Update (){
-		if ((bool)jj[0])
+		if (jj[0])
 		sampleAnim(jj[0],"walk");
 		
-		if ((bool)jj[1])
+		if (jj[1])
 		sampleAnim(jj[1],"attack_Melee");
 		
-		if ((bool)jj[2])
+		if (jj[2])
 		sampleAnim(jj[2],"attack_leap");
 		
-		if ((bool)jj[3])
+		if (jj[3])
 		sampleAnim(jj[3],"attack_leap");
 		
-		if ((bool)jj[4])
+		if (jj[4])
 		sampleAnim(jj[4],"damage");
 		
-		if ((bool)jj[5])
+		if (jj[5])
 		sampleAnim(jj[5],"walk");
 		
-		if ((bool)jj[6])
+		if (jj[6])
 		sampleAnim(jj[6],"attack_Melee");
     }
 	
-	public virtual void sampleAnim (GameObject spiderAnim,string str){
-		spiderAnim.animation[str].time = 0.05f;
-		spiderAnim.animation[str].enabled = true;
+	public virtual void sampleAnim (GameObject spiderAnim,string clipName){
+		spiderAnim.animation[clipName].time = 0.05f;
+		spiderAnim.animation[clipName].enabled = true;
 		spiderAnim.animation.Sample();
-		spiderAnim.animation[str].enabled = false;
+		spiderAnim.animation[clipName].enabled = false;
 	}
 	
     public virtual void Main (){}
