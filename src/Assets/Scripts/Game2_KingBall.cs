@@ -51,10 +51,10 @@ public class Game2_KingBall : MonoBehaviour
 	{	
 	   if (other.gameObject.tag == "playerBarrier") 
 		{
-		    var theHeight = 3.82f; 
-			var newPos = transform.position; 
-			newPos.y = theHeight; 
-			transform.position = newPos;
+		    var theHeight1 = 3.82f; 
+			var newPos1 = transform.position; 
+			newPos1.y = theHeight1; 
+			transform.position = newPos1;
 			
 		    var nearerZ = transform.position.z - 2f;
 			var nearerPos = transform.position; 
