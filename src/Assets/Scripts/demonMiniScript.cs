@@ -417,7 +417,7 @@ public class demonMiniScript : MonoBehaviour
     {
         demonMiniHP -= damage;
         barDisplay += damage/-100;
-        if (!(demonMiniHP > 0))
+        if (!(demonMiniHP > 0) && demonMiniKilled == 0)
         {
             if (soundStatus != 0)
             {

@@ -487,7 +487,7 @@ void warriorIronHit( float  damage ){
 	
     warriorIronHP -= damage;
 	barDisplay += damage / -100;
-    if( warriorIronHP <= 0 ){
+    if( warriorIronHP <= 0 && orcKilled == 0 ){
 		
 		if(soundStatus != 0){ 
 		audio.clip = audioDie;

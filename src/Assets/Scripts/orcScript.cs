@@ -498,7 +498,7 @@ public class orcScript : MonoBehaviour
 	{
 		warriorHP -= damage;
 		barDisplay += damage/-100;
-		if(warriorHP <= 0)
+		if(warriorHP <= 0 && orcKilled == 0)
 		{
 			if(soundStatus != 0)
 			{

@@ -437,7 +437,7 @@ public class spiderRageTurboScript : MonoBehaviour{
 		barDisplay = barDisplay + (damage/(-100));
 		
 		
-		if (spiderRageTurboHP <= 0)
+		if (spiderRageTurboHP <= 0 && spiderKilled == 0)
 		{
 			if(soundStatus != 0){
 			audio.clip = audioDie;

@@ -422,7 +422,7 @@ public class spiderScript : MonoBehaviour {
 		
 		barDisplay += damage / -100;
 		
-		if (spiderHP <= 0)
+		if (spiderHP <= 0 && spiderKilled == 0)
 		{
 			if(soundStatus != 0){
 				audio.clip = audioDie;
