@@ -228,7 +228,8 @@ public class spawnSpiderLandLevel76 : MonoBehaviour
 				
 				lastWave++;
 				}
-				else{
+				else if(lastWave==10){
+				lastWave++;
 				StartCoroutine(regenerate(5));
 				}
 			}
