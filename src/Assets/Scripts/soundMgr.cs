@@ -101,8 +101,10 @@ public class soundMgr : MonoBehaviour {
 					RaycastHit hit = new RaycastHit();
 					if (Physics.Raycast (ray, out hit, 100)){
 								if (hit.collider.gameObject.tag=="musicButton"){
-									audio.clip=settingButtonSound;
-									audio.Play();
+									if (sound!=0){
+										audio.clip=settingButtonSound;
+										audio.Play();
+									}
 									if (music==1){
 										PlayerPrefs.SetInt("music",0);
 										music=0;
@@ -127,8 +129,10 @@ public class soundMgr : MonoBehaviour {
 									}
 								}
 								if (hit.collider.gameObject.tag=="soundButton"){
-									audio.clip=settingButtonSound;
-									audio.Play();
+									if (sound!=0){
+										audio.clip=settingButtonSound;
+										audio.Play();
+									}
 									if (sound==1){
 										PlayerPrefs.SetInt("sound",0);
 										sound=0;
