@@ -101,10 +101,9 @@ public class soundMgr : MonoBehaviour {
 					RaycastHit hit = new RaycastHit();
 					if (Physics.Raycast (ray, out hit, 100)){
 								if (hit.collider.gameObject.tag=="musicButton"){
-									if (sound!=0){
-										audio.clip=settingButtonSound;
+									audio.clip=settingButtonSound;
+									if (sound!=0)
 										audio.Play();
-									}
 									if (music==1){
 										PlayerPrefs.SetInt("music",0);
 										music=0;
@@ -129,10 +128,9 @@ public class soundMgr : MonoBehaviour {
 									}
 								}
 								if (hit.collider.gameObject.tag=="soundButton"){
-									if (sound!=0){
-										audio.clip=settingButtonSound;
+									audio.clip=settingButtonSound;
+									if (sound!=0)
 										audio.Play();
-									}
 									if (sound==1){
 										PlayerPrefs.SetInt("sound",0);
 										sound=0;
